@@ -14,6 +14,11 @@ namespace Branonor.ElsaLix.Business
 	{
     private const string CLASS_NAME = "Branonor.ElsaLix.Business.Incident::";
 
+		/// <summary>The number of days in each band of the aging and turnaround reports</summary>
+		private const int AgeBandDays = 15;
+		/// <summary>The number of bands in the aging and turnaround reports (the last one has no end)</summary>
+		private const int AgeBandCount = 7;
+
 		/// <summary>
 		/// This enumeration is used to locate the adjacent Incident in the filtered dataset
 		/// </summary>
@@ -1183,6 +1188,299 @@ GROUP BY CREATION_DATE ORDER BY CREATION_DATE DESC");
 
 			Common.Logger.LogExitingEvent(CLASS_NAME + "RetrieveCumulativeCounts");
 			return reportDataSet;
+		}
+
+		/// <summary>
+		/// Counts the open incidents for a project by creation date and priority
+		/// </summary>
+		/// <param name="projectId">The id of the project</param>
+		/// <param name="incidentReportingInterval">The method of reporting the data</param>
+		/// <param name="endDate">The final date for the report</param>
+		/// <param name="incidentTypeId">The optional incident type id filter (-1 for all)</param>
+		/// <returns>The count, with one column per active priority named by its id</returns>
+		public DataSet RetrieveOpenCountsByPriority(int projectId, IncidentReportingInterval incidentReportingInterval, DateTime endDate, int incidentTypeId)
+		{
+			// Same intervals as RetrieveDiscoveryCounts, ending on endDate. Each interval counts the
+			// incidents open now that were created in it, per priority; incidents with no priority
+			// are left out.
+			Common.Logger.LogEnteringEvent(CLASS_NAME + "RetrieveOpenCountsByPriority");
+
+			DataSet openDataSet = new DataSet();
+			DataSet reportDataSet = new DataSet();
+
+			try
+			{
+				//Get the priorities for the project, only active ones
+				IncidentData priorityData = this.RetrieveIncidentPriorities(projectId, true);
+
+				//First we need to add the incident type filter
+				this.selectCommand.Parameters.Clear();
+				string incidentTypeFilter = "";
+				if (incidentTypeId != -1)
+				{
+					incidentTypeFilter = " AND INC.INCIDENT_TYPE_ID = ?";
+					this.selectCommand.Parameters.Add(CreateParameter("IncidentTypeId", OleDbType.Integer, 4, incidentTypeId));
+				}
+				this.selectCommand.Parameters.Add(CreateParameter("ProjectId", OleDbType.Integer, 4, projectId));
+				this.selectCommand.Parameters.Add(CreateParameter("EndDate", OleDbType.DBTimeStamp, 8, endDate));
+
+				//We need to get the count of open incidents created by date and priority
+				this.selectCommand.CommandText = (@"SELECT
+	CREATION_DATE As Date, PRIORITY_ID AS PriorityId, COUNT(INCIDENT_ID) AS OpenCount
+FROM
+	(SELECT CAST(FLOOR(CAST(INC.CREATION_DATE AS FLOAT))AS DATETIME) AS CREATION_DATE, INC.PROJECT_ID, INC.PRIORITY_ID, INC.INCIDENT_ID FROM TST_INCIDENT INC INNER JOIN TST_INCIDENT_STATUS IST ON INC.INCIDENT_STATUS_ID = IST.INCIDENT_STATUS_ID WHERE IST.OPEN_STATUS_YN = 'Y'" + incidentTypeFilter + @") AS INC WHERE
+	PROJECT_ID = ? AND
+	PRIORITY_ID IS NOT NULL AND
+	CREATION_DATE <= ?
+GROUP BY CREATION_DATE, PRIORITY_ID ORDER BY CREATION_DATE DESC");
+				this.Fill(openDataSet, "OpenCount");
+				this.selectCommand.Parameters.Clear();
+
+				//The report has a Date column plus one count column per priority
+				reportDataSet.Tables.Add("IncidentCount");
+				reportDataSet.Tables["IncidentCount"].Columns.Add("Date", typeof(DateTime));
+				for (int i = 0; i < priorityData.IncidentPriority.Count; i++)
+				{
+					reportDataSet.Tables["IncidentCount"].Columns.Add(priorityData.IncidentPriority[i].PriorityId.ToString(), typeof(int));
+				}
+
+				//Create a primary key so we can find rows by date and priority quickly
+				openDataSet.Tables["OpenCount"].PrimaryKey = new DataColumn[2] { openDataSet.Tables["OpenCount"].Columns["Date"], openDataSet.Tables["OpenCount"].Columns["PriorityId"] };
+
+				//Set up the number of reporting intervals and the number of days difference
+				int numberOfIntervals = 0;
+				int daysBetweenIntervals = 0;
+				if (incidentReportingInterval == IncidentReportingInterval.Daily)
+				{
+					numberOfIntervals = 60;
+					daysBetweenIntervals = 1;
+				}
+				if (incidentReportingInterval == IncidentReportingInterval.Weekly)
+				{
+					numberOfIntervals = 52;
+					daysBetweenIntervals = 7;
+				}
+
+				//Start at the first date in the reporting period, which ends on the end date
+				DateTime thisDate = endDate.Date.AddDays(-((numberOfIntervals - 1) * daysBetweenIntervals));
+
+				//Now loop through the intervals, adding up the days of each interval for each priority
+				for (int i = 0; i < numberOfIntervals; i++)
+				{
+					DataRow dataRow = reportDataSet.Tables["IncidentCount"].NewRow();
+					dataRow["Date"] = thisDate;
+					for (int k = 0; k < priorityData.IncidentPriority.Count; k++)
+					{
+						int priorityId = priorityData.IncidentPriority[k].PriorityId;
+						int openCount = 0;
+						for (int j = 0; j < daysBetweenIntervals; j++)
+						{
+							DataRow openRow = openDataSet.Tables["OpenCount"].Rows.Find(new object[2] { thisDate.AddDays(-j), priorityId });
+							if (openRow != null)
+							{
+								openCount += (int)openRow["OpenCount"];
+							}
+						}
+						dataRow[priorityId.ToString()] = openCount;
+					}
+					reportDataSet.Tables["IncidentCount"].Rows.Add(dataRow);
+
+					//Move to the next date
+					thisDate = thisDate.AddDays(daysBetweenIntervals);
+				}
+			}
+			catch (Exception exception)
+			{
+				Common.Logger.LogErrorEvent(CLASS_NAME + "RetrieveOpenCountsByPriority", exception);
+				Branonor.ElsaLix.Common.Logger.Flush();
+				throw exception;
+			}
+
+			Common.Logger.LogExitingEvent(CLASS_NAME + "RetrieveOpenCountsByPriority");
+			return reportDataSet;
+		}
+
+		/// <summary>
+		/// Counts the open incidents for a project by age and priority
+		/// </summary>
+		/// <param name="projectId">The id of the project</param>
+		/// <param name="incidentTypeId">The optional incident type id filter (-1 for all)</param>
+		/// <returns>The count, with one row per age band (Age) and one column per active priority named by its id</returns>
+		public DataSet RetrieveAgingByPriority(int projectId, int incidentTypeId)
+		{
+			// The age of an open incident is the number of whole days since it was created.
+			// Incidents with no priority are left out.
+			Common.Logger.LogEnteringEvent(CLASS_NAME + "RetrieveAgingByPriority");
+
+			DataSet openDataSet = new DataSet();
+			DataSet reportDataSet;
+
+			try
+			{
+				//Get the priorities for the project, only active ones, and make the empty report
+				IncidentData priorityData = this.RetrieveIncidentPriorities(projectId, true);
+				reportDataSet = CreateAgeBandReport(priorityData, "IncidentAging", "Age");
+
+				//Get the open incidents, with the incident type filter if there is one
+				this.selectCommand.Parameters.Clear();
+				this.selectCommand.Parameters.Add(CreateParameter("ProjectId", OleDbType.Integer, 4, projectId));
+				string incidentTypeFilter = "";
+				if (incidentTypeId != -1)
+				{
+					incidentTypeFilter = " AND INC.INCIDENT_TYPE_ID = ?";
+					this.selectCommand.Parameters.Add(CreateParameter("IncidentTypeId", OleDbType.Integer, 4, incidentTypeId));
+				}
+				this.selectCommand.CommandText = (@"SELECT
+	INC.PRIORITY_ID AS PriorityId, INC.CREATION_DATE AS CreationDate
+FROM
+	TST_INCIDENT INC INNER JOIN TST_INCIDENT_STATUS IST ON INC.INCIDENT_STATUS_ID = IST.INCIDENT_STATUS_ID
+WHERE
+	IST.OPEN_STATUS_YN = 'Y' AND
+	INC.PROJECT_ID = ? AND
+	INC.PRIORITY_ID IS NOT NULL" + incidentTypeFilter);
+				this.Fill(openDataSet, "OpenIncident");
+				this.selectCommand.Parameters.Clear();
+
+				//Count each incident in the band of its age
+				DateTime now = DateTime.Now;
+				foreach (DataRow openRow in openDataSet.Tables["OpenIncident"].Rows)
+				{
+					int days = (now - (DateTime)openRow["CreationDate"]).Days;
+					CountInAgeBandReport(reportDataSet.Tables["IncidentAging"], days, (int)openRow["PriorityId"]);
+				}
+			}
+			catch (Exception exception)
+			{
+				Common.Logger.LogErrorEvent(CLASS_NAME + "RetrieveAgingByPriority", exception);
+				Branonor.ElsaLix.Common.Logger.Flush();
+				throw exception;
+			}
+
+			Common.Logger.LogExitingEvent(CLASS_NAME + "RetrieveAgingByPriority");
+			return reportDataSet;
+		}
+
+		/// <summary>
+		/// Counts the closed incidents for a project by the time they took to close and priority
+		/// </summary>
+		/// <param name="projectId">The id of the project</param>
+		/// <param name="incidentTypeId">The optional incident type id filter (-1 for all)</param>
+		/// <returns>The count, with one row per age band (Turnaround) and one column per active priority named by its id</returns>
+		public DataSet RetrieveTurnaroundByPriority(int projectId, int incidentTypeId)
+		{
+			// The turnaround of a closed incident is the number of whole days from its creation to
+			// its closed date. Incidents with no priority are left out.
+			Common.Logger.LogEnteringEvent(CLASS_NAME + "RetrieveTurnaroundByPriority");
+
+			DataSet closedDataSet = new DataSet();
+			DataSet reportDataSet;
+
+			try
+			{
+				//Get the priorities for the project, only active ones, and make the empty report
+				IncidentData priorityData = this.RetrieveIncidentPriorities(projectId, true);
+				reportDataSet = CreateAgeBandReport(priorityData, "IncidentTurnaround", "Turnaround");
+
+				//Get the closed incidents, with the incident type filter if there is one
+				this.selectCommand.Parameters.Clear();
+				this.selectCommand.Parameters.Add(CreateParameter("ProjectId", OleDbType.Integer, 4, projectId));
+				string incidentTypeFilter = "";
+				if (incidentTypeId != -1)
+				{
+					incidentTypeFilter = " AND INCIDENT_TYPE_ID = ?";
+					this.selectCommand.Parameters.Add(CreateParameter("IncidentTypeId", OleDbType.Integer, 4, incidentTypeId));
+				}
+				this.selectCommand.CommandText = (@"SELECT
+	PRIORITY_ID AS PriorityId, CREATION_DATE AS CreationDate, CLOSED_DATE AS ClosedDate
+FROM
+	TST_INCIDENT
+WHERE
+	PROJECT_ID = ? AND
+	CLOSED_DATE IS NOT NULL AND
+	PRIORITY_ID IS NOT NULL" + incidentTypeFilter);
+				this.Fill(closedDataSet, "ClosedIncident");
+				this.selectCommand.Parameters.Clear();
+
+				//Count each incident in the band of its turnaround
+				foreach (DataRow closedRow in closedDataSet.Tables["ClosedIncident"].Rows)
+				{
+					int days = ((DateTime)closedRow["ClosedDate"] - (DateTime)closedRow["CreationDate"]).Days;
+					CountInAgeBandReport(reportDataSet.Tables["IncidentTurnaround"], days, (int)closedRow["PriorityId"]);
+				}
+			}
+			catch (Exception exception)
+			{
+				Common.Logger.LogErrorEvent(CLASS_NAME + "RetrieveTurnaroundByPriority", exception);
+				Branonor.ElsaLix.Common.Logger.Flush();
+				throw exception;
+			}
+
+			Common.Logger.LogExitingEvent(CLASS_NAME + "RetrieveTurnaroundByPriority");
+			return reportDataSet;
+		}
+
+		/// <summary>
+		/// Creates the empty report of the aging and turnaround charts: one row per band of days
+		/// (0-14, 15-29, ..., 75-89, 90+) and one count column per priority, named by its id
+		/// </summary>
+		/// <param name="priorityData">The priorities</param>
+		/// <param name="tableName">The name of the report table</param>
+		/// <param name="bandColumn">The name of the column holding each band's caption</param>
+		/// <returns>The report, with all counts zero</returns>
+		private DataSet CreateAgeBandReport(IncidentData priorityData, string tableName, string bandColumn)
+		{
+			DataSet reportDataSet = new DataSet();
+			reportDataSet.Tables.Add(tableName);
+			reportDataSet.Tables[tableName].Columns.Add(bandColumn, typeof(string));
+			for (int i = 0; i < priorityData.IncidentPriority.Count; i++)
+			{
+				reportDataSet.Tables[tableName].Columns.Add(priorityData.IncidentPriority[i].PriorityId.ToString(), typeof(int)).DefaultValue = 0;
+			}
+			for (int i = 0; i < AgeBandCount; i++)
+			{
+				DataRow dataRow = reportDataSet.Tables[tableName].NewRow();
+				if (i < AgeBandCount - 1)
+				{
+					dataRow[bandColumn] = (i * AgeBandDays) + "-" + (((i + 1) * AgeBandDays) - 1) + " days";
+				}
+				else
+				{
+					dataRow[bandColumn] = (i * AgeBandDays) + "+ days";
+				}
+				reportDataSet.Tables[tableName].Rows.Add(dataRow);
+			}
+			return reportDataSet;
+		}
+
+		/// <summary>
+		/// Adds one incident to the count of its band and priority in an aging or turnaround report
+		/// </summary>
+		/// <param name="reportTable">The report table made by CreateAgeBandReport</param>
+		/// <param name="days">The incident's age or turnaround in days</param>
+		/// <param name="priorityId">The incident's priority</param>
+		/// <remarks>Incidents of a priority with no column (an inactive one) are not counted</remarks>
+		private void CountInAgeBandReport(DataTable reportTable, int days, int priorityId)
+		{
+			int band = Math.Min(Math.Max(days, 0) / AgeBandDays, AgeBandCount - 1);
+			if (reportTable.Columns.Contains(priorityId.ToString()))
+			{
+				reportTable.Rows[band][priorityId.ToString()] = (int)reportTable.Rows[band][priorityId.ToString()] + 1;
+			}
+		}
+
+		/// <summary>
+		/// Creates an input parameter for the next '?' in the select command
+		/// </summary>
+		/// <param name="name">The name of the parameter</param>
+		/// <param name="oleDbType">The type of the parameter</param>
+		/// <param name="size">The size of the parameter</param>
+		/// <param name="value">The value</param>
+		/// <returns>The parameter</returns>
+		private OleDbParameter CreateParameter(string name, OleDbType oleDbType, int size, object value)
+		{
+			OleDbParameter parameter = new OleDbParameter(name, oleDbType, size, name);
+			parameter.Value = value;
+			return parameter;
 		}
 
 		/// <summary>

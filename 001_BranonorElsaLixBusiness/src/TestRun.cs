@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Collections;
 using System.Web;
 using System.Web.SessionState;
@@ -921,7 +920,7 @@ namespace Branonor.ElsaLix.Business
                             CustomPropertyData customData = customProperty.RetrieveByArtifactId(testCaseDataSet.TestCase[0].ProjectId, incidentId, DataAccess.ArtifactType.Incident);
                             CustomPropertyData.ArtifactCustomPropertyRow row = customData.ArtifactCustomProperty.NewArtifactCustomPropertyRow();     
                             row.ArtifactId = incidentId;
-                            row.ArtifactTypeId = Business.ArtifactType.Incident;
+                            row.ArtifactTypeId = (int)DataAccess.ArtifactType.Incident;
                             row.ProjectId = testCaseDataSet.TestCase[0].ProjectId;
                             // All ten text and ten list custom properties are copied unchanged
                             // from the linked incident row. Their column names must exist in both

@@ -1448,7 +1448,7 @@ namespace Branonor.ElsaLix.Business
 				// default workflow must be active can never reject it. The name is the source name
 				// with CopiedArtifactNamePrefix in front. If the source id does not exist,
 				// Workflow[0] throws before anything is inserted.
-				newWorkflowId = this.Insert(workflowDataSet.Workflow[0].ProjectId, this.CopiedArtifactNamePrefix + workflowDataSet.Workflow[0].Name, false, (workflowDataSet.Workflow[0].NotifyYn == "Y"), false);
+				newWorkflowId = this.Insert(workflowDataSet.Workflow[0].ProjectId, CopiedArtifactNamePrefix + workflowDataSet.Workflow[0].Name, false, (workflowDataSet.Workflow[0].NotifyYn == "Y"), false);
 
 				//We now need to add the transitions
 				for (int row = 0; row < workflowDataSet.WorkflowTransition.Count; row++)

@@ -152,9 +152,10 @@ namespace TDAPIOLELib {
 			m_ConnectionPointContainer=(System.Runtime.InteropServices.UCOMIConnectionPointContainer)ConnectionPointContainer;
 		}
 		/// <summary>
-		/// Runs the cleanup now and suppresses the finalizer so it does not run a second time.
+		/// The class declares no finalizer, so there is no cleanup to run here; handlers are withdrawn
+		/// by the remove_ methods. Only suppresses finalization.
 		/// </summary>
-		public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
+		public void Dispose() { GC.SuppressFinalize(this); }
 		private System.Runtime.InteropServices.UCOMIConnectionPointContainer m_ConnectionPointContainer;
 		private System.Collections.ArrayList m_aEventSinkHelpers;
 		private System.Runtime.InteropServices.UCOMIConnectionPoint m_ConnectionPoint;

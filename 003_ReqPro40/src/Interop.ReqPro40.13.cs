@@ -105,6 +105,12 @@ namespace ReqPro40 {
         ePackageWeight_View = 4,
         
         ePackageWeight_Requirement = 8,
+        
+        /// <summary>
+        /// Keeps the weight already loaded; the value is the (enumPackageWeights)(-1) default the
+        /// other Refresh declarations give.
+        /// </summary>
+        ePackageWeight_Current = -1,
     }
     
     [GuidAttribute("A6C57AD0-040C-4514-8A42-6834BD7D3AA4")]

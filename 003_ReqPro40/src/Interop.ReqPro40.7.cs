@@ -170,6 +170,10 @@ namespace ReqPro40
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         extern void _iPackage.LoadElements([In] enumElementTypes eType);
+
+        // The interface's vtable gap placeholder; C# requires the class to implement it too.
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        extern void _RootPackage._VtblGap7_3();
     }
 
     /// <summary>

@@ -92,6 +92,8 @@ namespace ReqPro40
 		extern object _iPackage.KeyList([In] enumElementTypes eType);
 		extern void _iPackage.Refresh([In] enumPackageWeights eWeight = (enumPackageWeights)(-1), [In] bool bRefreshAll = false);
 		extern void _iPackage.LoadElements([In] enumElementTypes eType);
+		// The interface's vtable gap placeholder; C# requires the class to implement it too.
+		extern void _Package._VtblGap7_6();
 	}
 
 	#endregion

@@ -479,6 +479,12 @@ namespace ReqPro40 {
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool SetFileInfo([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sFileDateTime, [System.Runtime.InteropServices.InAttribute()] int lFileSize, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sFileFlags, [System.Runtime.InteropServices.InAttribute()] int lFileVersion);
+        
+        // The interface's vtable gap placeholders; C# requires the class to implement them too.
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ReqPro40._Document._VtblGap53_3();
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern void ReqPro40._Document._VtblGap66_3();
     }
 }
 #pragma warning restore 1591

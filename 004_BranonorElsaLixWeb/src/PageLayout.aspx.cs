@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Data;
 using System.Collections;
-using System.Data.SqlClient;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.Configuration;

@@ -1,3 +1,4 @@
+extern alias SystemWeb;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -5,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Web;
+using HttpUtility = SystemWeb::System.Web.HttpUtility;
 using System.Web.Security;
 using System.Web.SessionState;
 using System.Web.UI;
@@ -339,7 +341,7 @@ namespace Branonor.ElsaLix.Web
 			string releaseFilterType = "";
 			try
 			{
-				ddlIncidentReleaseFilterType = (ServerControls.DropDownListEx)((TableRow)((DataGridItem)grdIncidentList.Controls[0].Controls[0]).Cells[6]).Controls[1];
+				ddlIncidentReleaseFilterType = (ServerControls.DropDownListEx)((TableCell)((DataGridItem)grdIncidentList.Controls[0].Controls[0]).Cells[6]).Controls[1];
 				releaseFilterType = ddlIncidentReleaseFilterType.SelectedValue;
 			}
 			catch (Exception)
@@ -683,7 +685,7 @@ namespace Branonor.ElsaLix.Web
             string releaseFilterType = "";
             try
             {
-                ddlIncidentReleaseFilterType = (DropDownListEx)((TableRow)((DataGridItem)grdIncidentList.Controls[0].Controls[0]).Cells[6]).Controls[1];
+                ddlIncidentReleaseFilterType = (DropDownListEx)((TableCell)((DataGridItem)grdIncidentList.Controls[0].Controls[0]).Cells[6]).Controls[1];
                 releaseFilterType = ddlIncidentReleaseFilterType.SelectedValue;
             }
             catch (Exception)
@@ -743,7 +745,7 @@ namespace Branonor.ElsaLix.Web
             //Update the dropdown value
             try
             {
-                ddlIncidentReleaseFilterType = (DropDownListEx)((TableRow)((DataGridItem)grdIncidentList.Controls[0].Controls[0]).Cells[6]).Controls[1];
+                ddlIncidentReleaseFilterType = (DropDownListEx)((TableCell)((DataGridItem)grdIncidentList.Controls[0].Controls[0]).Cells[6]).Controls[1];
                 ddlIncidentReleaseFilterType.SelectedValue = releaseFilterType;
             }
             catch (Exception)

@@ -1,8 +1,10 @@
+extern alias SystemWeb;
 using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Web;
+using HttpUtility = SystemWeb::System.Web.HttpUtility;
 using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -403,7 +405,7 @@ namespace Branonor.ElsaLix.Web
 			if (e.CommandName.ToLower() == "filter")
 			{
 				//Need to validate each cell to make sure it's a valid date
-				TextBoxEx txtTemp = (TextBoxEx)(grdReleaseList.Controls[0].Controls[1].Cells[3].Controls[1]);
+				TextBoxEx txtTemp = (TextBoxEx)(((DataGridItem)grdReleaseList.Controls[0].Controls[1]).Cells[3].Controls[1]);
 				
 				//Test to see if valid date or empty string
 				if (! IsValidDate(txtTemp.Text) && txtTemp.Text != "")
@@ -415,7 +417,7 @@ namespace Branonor.ElsaLix.Web
 				}
 
 				//Validate the release id
-				txtTemp = (TextBoxEx)(grdReleaseList.Controls[0].Controls[1].Cells[6].Controls[1]);
+				txtTemp = (TextBoxEx)(((DataGridItem)grdReleaseList.Controls[0].Controls[1]).Cells[6].Controls[1]);
 				
 				//Test to see if valid numeric or empty string
 				if (! IsNumeric(txtTemp.Text) && txtTemp.Text != "")

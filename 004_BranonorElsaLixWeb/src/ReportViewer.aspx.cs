@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 
 using Branonor.ElsaLix.Common;
 using Branonor.ElsaLix.Business;
-using Branonor.ElsaLix.Business.DataAccess;
+using ArtifactType = Branonor.ElsaLix.Business.DataAccess.ArtifactType;
 using Branonor.ElsaLix.DataSets;
 using Branonor.ElsaLix.Web.UserControls;
 
@@ -632,7 +632,7 @@ namespace Branonor.ElsaLix.Web
 				{
 					// The type id is compared with the enum's hash code, which for an enum is its
 					// underlying integer value.
-					if (customPropertyTypeId == CustomProperty.CustomPropertyType.String.GetHashCode())
+					if (customPropertyTypeId == CustomProperty.CustomPropertyType.Text.GetHashCode())
 					{
 						return (string)customPropertyValue;
 					}

@@ -1,7 +1,9 @@
+extern alias SystemWeb;
 using System;
 using System.Collections;
 using System.Data;
 using System.Web;
+using HttpUtility = SystemWeb::System.Web.HttpUtility;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;

@@ -1,3 +1,4 @@
+extern alias SystemWeb;
 namespace Branonor.ElsaLix.Web
 {
 	using System;
@@ -5,12 +6,15 @@ namespace Branonor.ElsaLix.Web
 	using System.ComponentModel;
 	using System.Data;
 	using System.Web;
+	using HttpUtility = SystemWeb::System.Web.HttpUtility;
 	using System.Web.SessionState;
 	using System.Web.UI;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
 	using Branonor.ElsaLix.Common;
 	using Branonor.ElsaLix.Web.ServerControls;
+	using BoundColumn = System.Web.UI.WebControls.BoundColumn;
+	using HyperLinkColumn = System.Web.UI.WebControls.HyperLinkColumn;
 
 	/// <summary>
 	///		Displays and edits the details of a single test case.

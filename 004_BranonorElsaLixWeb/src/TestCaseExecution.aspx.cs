@@ -1,8 +1,10 @@
+extern alias SystemWeb;
 using System;
 using System.Collections;
 using System.ComponentModel;
 
 using System.Web;
+using HttpUtility = SystemWeb::System.Web.HttpUtility;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;

@@ -365,7 +365,7 @@ namespace Branonor.ElsaLix.ElsaLixService
 									incidentToSpira.Incident[0].ClosedDate = issueFromJira.updated;
 								}
 								//Switch to open
-								if (incidentStatusesFromSpira.IncidentStatus.FindByIncidentStatusId(incidentToSpira.Incident[0].IncidentStatusId).OpenStatusYn == "N")
+								else if (incidentStatusesFromSpira.IncidentStatus.FindByIncidentStatusId(incidentToSpira.Incident[0].IncidentStatusId).OpenStatusYn == "N")
 								{
 									incidentToSpira.Incident[0].SetClosedDateNull();
 								}

@@ -3,9 +3,6 @@ using System.IO;
 using System.Xml;
 using System.Xml.Xsl;
 using System.Xml.XPath;
-using System.Drawing.Imaging;
-using System.Drawing.Drawing2D;
-using System.Drawing.Text;
 using Branonor.ElsaLix.Common;
 
 namespace Branonor.ElsaLix.Web.Help 
@@ -43,7 +40,7 @@ namespace Branonor.ElsaLix.Web.Help
 
 			//Transform the file's contents
 			XslTransform transform = new XslTransform ();
-			transform.Load(xsltDoc, null, null);
+			transform.Load(xsltDoc, null);
 			XmlDocument returnDoc = new XmlDocument();
 			XmlNodeWriter xmlNodeWriter = new XmlNodeWriter(returnDoc, false);
 			transform.Transform(helpDoc, null, xmlNodeWriter, null);

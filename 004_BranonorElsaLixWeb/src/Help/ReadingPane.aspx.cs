@@ -52,7 +52,7 @@ namespace Branonor.ElsaLix.Web.Help
 
 					//Transform the file's contents
 					XslTransform transform = new XslTransform ();
-					transform.Load(xsltDoc, null, null);
+					transform.Load(xsltDoc, null);
 					MemoryStream outStream = new MemoryStream();
 					XmlTextWriter transformer = new XmlTextWriter(outStream, System.Text.Encoding.UTF8);
 					transform.Transform(helpDoc, null, transformer, null);

@@ -43,7 +43,7 @@ namespace Branonor.ElsaLix.Web.Help
 
 				//Transform the file's contents
 				XslTransform transform = new XslTransform ();
-				transform.Load(xsltDoc, null, null);
+				transform.Load(xsltDoc, null);
 				MemoryStream outStream = new MemoryStream();
 				XmlTextWriter transformation = new XmlTextWriter(outStream, System.Text.Encoding.UTF8);
 				transform.Transform(helpDoc, null, transformation, null);

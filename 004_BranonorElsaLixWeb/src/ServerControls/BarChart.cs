@@ -1,7 +1,9 @@
+extern alias SystemWeb;
 using System;
 using System.ComponentModel;
 using System.Collections;
 using System.Web;
+using HttpUtility = SystemWeb::System.Web.HttpUtility;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Drawing;

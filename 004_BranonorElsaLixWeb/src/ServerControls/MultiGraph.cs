@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Design;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -106,7 +105,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 			//Graph Properties
 			#region Graph Properties
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		Category("Appearance"),
 		DefaultValue(""),
@@ -128,7 +127,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		Category("Appearance"),
 		DefaultValue(""),
@@ -148,7 +147,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		[
-		Persistence(PersistenceMode.InnerProperty),
+		PersistenceMode(PersistenceMode.InnerProperty),
 		Bindable(true),
 		Category("Appearance"),
 		DesignerSerializationVisibility(DesignerSerializationVisibility.Content),
@@ -168,7 +167,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		DefaultValue(""),
 		Category("Appearance"),
@@ -188,7 +187,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		DefaultValue(""),
 		Category("Appearance"),
@@ -207,7 +206,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		DefaultValue(""),
 		Category("Appearance"),
@@ -227,7 +226,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		DefaultValue(10),
 		Category("Appearance"),
@@ -248,7 +247,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		DefaultValue(5),
 		Category("Appearance"),
@@ -268,7 +267,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		Category("Appearance"),
 		DefaultValue(""),
@@ -287,7 +286,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		Category("Appearance"),
 		DefaultValue(""),
@@ -306,7 +305,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		Category("Appearance"),
 		DefaultValue(""),
@@ -325,7 +324,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		Category("Data"),
 		RefreshProperties(RefreshProperties.Repaint),
@@ -348,7 +347,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		Category("Data"),
 		Description("Gets and sets the data member of the chart"),
@@ -367,7 +366,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		Category("Data"),
 		Description("Gets and sets the data of the chart"),
@@ -390,7 +389,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		/// Gets and sets the format string
 		/// </summary>
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		Category("Appearance"),
 		DefaultValue("{0}"),
@@ -409,7 +408,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		[
-		Persistence(PersistenceMode.Attribute),
+		PersistenceMode(PersistenceMode.Attribute),
 		Bindable(true),
 		Category("Appearance"),
 		DefaultValue("{0}"),

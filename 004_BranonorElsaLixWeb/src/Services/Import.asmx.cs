@@ -1,6 +1,8 @@
+extern alias SystemWeb;
 using System;
 using System.Collections;
 using System.Web;
+using HttpUtility = SystemWeb::System.Web.HttpUtility;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using Branonor.ElsaLix.Business;
@@ -13,7 +15,7 @@ namespace Branonor.ElsaLix.Web.Services
 	/// <summary>
 	/// Provides the functionality for importing data from an external application.
 	/// </summary>
-	[WebService(Namespace="http://www.testmanager.example/ElsaLix/Services/v1.4.0/", Description="This service provides the functionality for importing data from an external application into ElsaLix")]
+	[WebService(Namespace="http://www.branonor.com/ElsaLix/Services/v1.4.0/", Description="This service provides the functionality for importing data from an external application into ElsaLix")]
 	public class Import : WebServiceBase
 	{
 		private const string CLASS_NAME = "Branonor.ElsaLix.Web.Services.Import::";
@@ -87,8 +89,8 @@ namespace Branonor.ElsaLix.Web.Services
             if (projectDataSet.ProjectUser.Count >= 1)
             {
                 //Now make sure the user belongs to this project as an active user
-                if (projectDataSet.ProjectUser[0].ProjectRoleId == (int)Project.ProjectRoleEnum.Manager
-                    || projectDataSet.ProjectUser[0].ProjectRoleId == (int)Project.ProjectRoleEnum.Administrator)
+                if (projectDataSet.ProjectUser[0].ProjectRoleId == (int)Project.ProjectRoleManager
+                    || projectDataSet.ProjectUser[0].ProjectRoleId == (int)Project.ProjectRoleProjectOwner)
                 {
                     Session[Session_Authorized] = projectId;
                     retVal = true;
@@ -129,7 +131,7 @@ namespace Branonor.ElsaLix.Web.Services
             //Make the current user the project manager (unless this is an admin)
             if (currentUserId != 1)
             {
-                projectBusinessObject.InsertUserMembership(currentUserId, projectId, (int)Project.ProjectRoleEnum.Manager);
+                projectBusinessObject.InsertUserMembership(currentUserId, projectId, (int)Project.ProjectRoleManager);
             }
             
             //Set the project

@@ -15,7 +15,7 @@ namespace Branonor.ElsaLix.Web.Services
 	/// from ElsaLix
 	/// </summary>
 	[
-	WebService(Namespace="http://www.branonor.example/ElsaLix/Services/v1.4.0/", Description="This class provides the functionality for exporting data to an external application from ElsaLix")
+	WebService(Namespace="http://www.branonor.com/ElsaLix/Services/v1.4.0/", Description="This class provides the functionality for exporting data to an external application from ElsaLix")
 	]
 	public class Export : WebServiceBase
 	{
@@ -71,11 +71,11 @@ namespace Branonor.ElsaLix.Web.Services
 			{
 				//Get the role of the user
 				int projectRoleId = dataSet.ProjectUser[0].ProjectRoleId;
-				if (projectRoleId == (int)Project.UserRole.Manager ||
-					projectRoleId == (int)Project.UserRole.Lead ||
-					projectRoleId == (int)Project.UserRole.Tester ||
-					projectRoleId == (int)Project.UserRole.Administrator ||
-					projectRoleId == (int)Project.UserRole.Developer)
+				if (projectRoleId == (int)Project.ProjectRoleManager ||
+					projectRoleId == (int)Project.ProjectRoleManager ||
+					projectRoleId == (int)Project.ProjectRoleTester ||
+					projectRoleId == (int)Project.ProjectRoleProjectOwner ||
+					projectRoleId == (int)Project.ProjectRoleDeveloper)
 				{
 					//Set the session authorized variable
 					Session[Session_Authorized] = projectId;

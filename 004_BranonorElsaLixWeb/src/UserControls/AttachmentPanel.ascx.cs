@@ -1,11 +1,12 @@
 using System;
 using System.IO;
 using System.Web;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using Branonor.ElsaLix.Business;
-using Branonor.ElsaLix.Business.DataAccess;
+using ArtifactType = Branonor.ElsaLix.Business.DataAccess.ArtifactType;
 using Branonor.ElsaLix.Common;
 using Branonor.ElsaLix.DataSets;
 using Branonor.ElsaLix.Web.ServerControls;

@@ -1,11 +1,13 @@
+extern alias SystemWeb;
 using System;
 using System.Data;
 using System.Web;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 using WebControls = System.Web.UI.WebControls;
 
 using Branonor.ElsaLix.Business;
-using Branonor.ElsaLix.Business.DataAccess;
+using ArtifactType = Branonor.ElsaLix.Business.DataAccess.ArtifactType;
 using Branonor.ElsaLix.Common;
 using Branonor.ElsaLix.DataSets;
 using Branonor.ElsaLix.Web.ServerControls;
@@ -210,7 +212,7 @@ namespace Branonor.ElsaLix.Web.UserControls
                                 {
                                     customPropertyValue[0] = (string)this.customPropertyDataSet.ArtifactCustomProperty.Rows[0][columnName];
                                 }
-                                customPropertyTextBox.Text = System.Web.HttpUtility.HtmlDecode(customPropertyValue[0]);
+                                customPropertyTextBox.Text = SystemWeb::System.Web.HttpUtility.HtmlDecode(customPropertyValue[0]);
                             }
                         }
                         if (this.rptCustomProperties.Items[counter].Controls[counter2].GetType() == typeof(DropDownListEx))
@@ -300,7 +302,7 @@ namespace Branonor.ElsaLix.Web.UserControls
 							else
 							{
 								hasValues = false;
-								this.customPropertyDataSet.ArtifactCustomProperty.Rows[0][columnName] = System.Web.HttpUtility.HtmlEncode(customPropertyTextBox.Text);
+								this.customPropertyDataSet.ArtifactCustomProperty.Rows[0][columnName] = SystemWeb::System.Web.HttpUtility.HtmlEncode(customPropertyTextBox.Text);
 							}
 						}
 					}

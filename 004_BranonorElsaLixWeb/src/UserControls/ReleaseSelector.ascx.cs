@@ -10,8 +10,6 @@ using Branonor.ElsaLix.Web.ServerControls;
 
 namespace Branonor.ElsaLix.Web.UserControls
 {
-    public delegate void ReleaseSelectorConfirmationStatus(object sender, ReleaseSelectorConfirmationStatusEventArgs e);
-
     /// <summary>
     /// This user control allows the selection of releases for the different artifact types such as test casesetc.
     /// </summary>

@@ -8,7 +8,7 @@ using Branonor.ElsaLix.Business;
 using Branonor.ElsaLix.DataSets;
 using Branonor.ElsaLix.Common;
 using Branonor.ElsaLix.Web.Classes;
-using Branonor.ElsaLix.Business.DataAccess;
+using ArtifactType = Branonor.ElsaLix.Business.DataAccess.ArtifactType;
 using Branonor.ElsaLix.Web.ServerControls;
 
 namespace Branonor.ElsaLix.Web.UserControls

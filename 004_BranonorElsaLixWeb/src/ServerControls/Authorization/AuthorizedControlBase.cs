@@ -1,6 +1,7 @@
 using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using Branonor.ElsaLix.Business;
 
 namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 {
@@ -13,7 +14,7 @@ namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 		/// Defaults to PROJECT_ROLE_ALL, so a control with no minimum set is authorized for every
 		/// role.
 		/// </summary>
-		protected int minimumProjectRoleId = Project.PROJECT_ROLE_ALL;
+		protected int minimumProjectRoleId = 0;
 
 		public AuthorizedControlBase()
 		{
@@ -83,7 +84,7 @@ namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 
 			// A system-admin minimum admits only system admins; no project role passes it, however
 			// low its id.
-			if (MinimumProjectRoleId == Project.PROJECT_ROLE_SYSTEM_ADMIN)
+			if (MinimumProjectRoleId == Project.ProjectRoleSystemAdministrator)
 			{
 				return isSystemAdmin;
 			}
@@ -96,7 +97,7 @@ namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 				}
 
 				//Now check for the project role id (numerically lower)
-				if (currentRoleId <= MinimumProjectRoleId || MinimumProjectRoleId == Project.PROJECT_ROLE_ALL)
+				if (currentRoleId <= MinimumProjectRoleId || MinimumProjectRoleId == 0)
 				{
 					// Reached when the role id is at or below the minimum, since lower ids carry
 					// more rights. With a minimum of 3, roles 1 to 3 get here, while role 4 and

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using Branonor.ElsaLix.Business;
 
 namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 {
@@ -23,12 +24,12 @@ namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 			values = new System.Collections.ArrayList(
 				new int[]
 				{
-					Project.PROJECT_ROLE_ALL,
-					Project.PROJECT_ROLE_OWNER,
-					Project.PROJECT_ROLE_MANAGER,
-					Project.PROJECT_ROLE_DEVELOPER,
-					Project.PROJECT_ROLE_TESTER,
-					Project.PROJECT_ROLE_OBSERVER
+					0,
+					Project.ProjectRoleProjectOwner,
+					Project.ProjectRoleManager,
+					Project.ProjectRoleDeveloper,
+					Project.ProjectRoleTester,
+					Project.ProjectRoleObserver
 				}
 				);
 		}
@@ -65,28 +66,28 @@ namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 			if (value is string)
 			{
 				//Get the correct X button type based on the sting value
-				int val = Project.PROJECT_ROLE_ALL;
+				int val = 0;
 				// Matching is exact and case-sensitive. Any other string, "All Users" included,
 				// yields PROJECT_ROLE_ALL rather than an error.
 				switch ((string)value)
 				{
 					case "Project Owner":
-						val = Project.PROJECT_ROLE_OWNER;
+						val = Project.ProjectRoleProjectOwner;
 						break;
 					case "Manager":
-						val = Project.PROJECT_ROLE_MANAGER;
+						val = Project.ProjectRoleManager;
 						break;
 					case "Developer":
-						val = Project.PROJECT_ROLE_DEVELOPER;
+						val = Project.ProjectRoleDeveloper;
 						break;
 					case "Tester":
-						val = Project.PROJECT_ROLE_TESTER;
+						val = Project.ProjectRoleTester;
 						break;
 					case "Observer":
-						val = Project.PROJECT_ROLE_OBSERVER;
+						val = Project.ProjectRoleObserver;
 						break;
 					case "System Administrator":
-						val = Project.PROJECT_ROLE_SYSTEM_ADMIN;
+						val = Project.ProjectRoleSystemAdministrator;
 						break;
 				}
 				return val;
@@ -115,19 +116,19 @@ namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 				// to PROJECT_ROLE_ALL.
 				switch ((int)value)
 				{
-					case (int)Project.PROJECT_ROLE_OWNER:
+					case (int)Project.ProjectRoleProjectOwner:
 						strRole = "Project Owner";
 						break;
-					case (int)Project.PROJECT_ROLE_MANAGER:
+					case (int)Project.ProjectRoleManager:
 						strRole = "Manager";
 						break;
-					case (int)Project.PROJECT_ROLE_DEVELOPER:
+					case (int)Project.ProjectRoleDeveloper:
 						strRole = "Developer";
 						break;
-					case (int)Project.PROJECT_ROLE_TESTER:
+					case (int)Project.ProjectRoleTester:
 						strRole = "Tester";
 						break;
-					case (int)Project.PROJECT_ROLE_OBSERVER:
+					case (int)Project.ProjectRoleObserver:
 						strRole = "Observer";
 						break;
 				}

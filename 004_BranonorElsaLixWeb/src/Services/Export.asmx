@@ -1,0 +1,1 @@
+<%@ WebService Language="c#" Class="Branonor.ElsaLix.Web.Services.Export" %>

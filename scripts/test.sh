@@ -8,6 +8,15 @@ export MONO_IOMAP=all
 
 dotnet build ElsaLix.sln -nologo -v q
 
+# a fresh database with the sample data the suite's asserts describe, and the web application on it
+bash scripts/db-up.sh --fresh
+SAMPLE=006_BranonorElsaLixTestSuite/database/sample-data.sql
+if [ -f "$SAMPLE" ]; then
+	psql -h 127.0.0.1 -p 5433 -U postgres -d elsalix -X -q -v ON_ERROR_STOP=1 -f "$SAMPLE"
+fi
+trap 'bash scripts/web-down.sh' EXIT
+bash scripts/web-up.sh
+
 TESTDIR=006_BranonorElsaLixTestSuite/bin/Debug/net48
 RUNNER=$(ls -d "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')"/nunit.consolerunner/3.16.3/tools/nunit3-console.exe)
 RESULT="$ROOT/TestResult.xml"

@@ -2,7 +2,8 @@
 # Starts the web application: the database (scripts/db-up.sh), fastcgi-mono-server4 on 127.0.0.1:9000
 # and nginx on 127.0.0.1:8080 (both left running in the background), and returns once
 # http://127.0.0.1:8080/Login.aspx answers. Pid files, logs, nginx temp folders, attachments and the
-# trace log go to the run folder .data/web. Stop with scripts/web-down.sh.
+# trace log go to the run folder .data/web (Web.config names the last two relative to the web root,
+# where fastcgi runs). Stop with scripts/web-down.sh.
 set -euo pipefail
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 RUN="$ROOT/.data/web"

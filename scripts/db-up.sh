@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts the project's private PostgreSQL cluster (data in .data/pg, 127.0.0.1:5433, trust authentication)
 # and makes sure the database elsalix exists with database/schema.sql and database/reference-data.sql loaded.
-# Creates the cluster on first use; does nothing that is already done. --fresh drops and recreates elsalix.
+# Creates the cluster on first use; does nothing that is already done. --fresh drops and recreates elsalix;
+# --sample (with --fresh) also loads the test suite's sample data (project 1, which demo logins join, and more).
 set -euo pipefail
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 D="$ROOT/.data/pg"
@@ -9,7 +10,11 @@ PORT=5433
 DB=elsalix
 PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 FRESH=0
-[ "${1:-}" = "--fresh" ] && FRESH=1
+SAMPLE=0
+for a in "$@"; do
+	[ "$a" = "--fresh" ] && FRESH=1
+	[ "$a" = "--sample" ] && SAMPLE=1
+done
 
 # The server must not run as root: when root runs this, the cluster belongs to the postgres user.
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
@@ -31,7 +36,9 @@ fi
 if [ -z "$("${PSQL[@]}" -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = '$DB'")" ]; then
 	# ICU en-US orders text case-insensitively first, as SQL Server's default collation does.
 	"${PSQL[@]}" -d postgres -c "CREATE DATABASE $DB TEMPLATE template0 LOCALE_PROVIDER icu ICU_LOCALE 'en-US'"
-	if ! "${PSQL[@]}" -d "$DB" -1 -f "$ROOT/database/schema.sql" -f "$ROOT/database/reference-data.sql" >/dev/null; then
+	FILES=(-f "$ROOT/database/schema.sql" -f "$ROOT/database/reference-data.sql")
+	[ "$SAMPLE" = 1 ] && FILES+=(-f "$ROOT/006_BranonorElsaLixTestSuite/database/sample-data.sql")
+	if ! "${PSQL[@]}" -d "$DB" -1 "${FILES[@]}" >/dev/null; then
 		"${PSQL[@]}" -d postgres -c "DROP DATABASE $DB"
 		exit 1
 	fi

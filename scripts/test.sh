@@ -9,11 +9,7 @@ export MONO_IOMAP=all
 dotnet build ElsaLix.sln -nologo -v q
 
 # a fresh database with the sample data the suite's asserts describe, and the web application on it
-bash scripts/db-up.sh --fresh
-SAMPLE=006_BranonorElsaLixTestSuite/database/sample-data.sql
-if [ -f "$SAMPLE" ]; then
-	psql -h 127.0.0.1 -p 5433 -U postgres -d elsalix -X -q -v ON_ERROR_STOP=1 -f "$SAMPLE"
-fi
+bash scripts/db-up.sh --fresh --sample
 trap 'bash scripts/web-down.sh' EXIT
 bash scripts/web-up.sh
 

@@ -169,7 +169,7 @@ namespace Branonor.ElsaLix.Web
                 }
                 if (radLast12Months.Checked)
                 {
-                    incidentDataSet = incidentManager.RetrieveDiscoveryCounts(projectId, Business.IncidentReportingInterval.Monthly, endDate, nFilter);
+                    incidentDataSet = incidentManager.RetrieveDiscoveryCounts(projectId, Business.IncidentReportingInterval.Weekly, endDate, nFilter);
                 }
 
 
@@ -199,7 +199,7 @@ namespace Branonor.ElsaLix.Web
                 }
                 if (radLast12Months.Checked)
                 {
-                    incidentDataSet = incidentManager.RetrieveCumulativeCounts(projectId, Business.IncidentReportingInterval.Monthly, endDate, nFilter);
+                    incidentDataSet = incidentManager.RetrieveCumulativeCounts(projectId, Business.IncidentReportingInterval.Weekly, endDate, nFilter);
                 }
 
 
@@ -247,7 +247,7 @@ namespace Branonor.ElsaLix.Web
                 }
                 if (radLast12Months.Checked)
                 {
-                    incidentDataSet = incidentManager.RetrieveOpenCountsByPriority(projectId, Business.IncidentReportingInterval.Monthly, endDate, nFilter);
+                    incidentDataSet = incidentManager.RetrieveOpenCountsByPriority(projectId, Business.IncidentReportingInterval.Weekly, endDate, nFilter);
                 }
 
 

@@ -6,7 +6,7 @@ using NUnit.Framework;
 
 using Branonor.ElsaLix.Common;
 using Branonor.ElsaLix.Business;
-using Branonor.ElsaLix.TestSuite.SpiraExport;
+using Branonor.ElsaLix.ElsaLixService.SpiraExport;
 using Branonor.ElsaLix.AddOns.ElsaLixNUnitAddIn;
 using Branonor.ElsaLix.AddOns.ElsaLixNUnitAddIn.ElsaLixFramework;
 

@@ -7,7 +7,9 @@ using NUnit.Framework;
 
 using Branonor.ElsaLix.AddOns.ElsaLixNUnitAddIn.ElsaLixFramework;
 using Branonor.ElsaLix.Business;
-using Branonor.ElsaLix.TestSuite.SpiraImport;
+using Branonor.ElsaLix.ElsaLixService.SpiraImport;
+using SpiraImport = Branonor.ElsaLix.ElsaLixService.SpiraImport;
+using IncidentData = Branonor.ElsaLix.ElsaLixService.SpiraImport.IncidentData;
 using Branonor.ElsaLix.DataSets;
 
 namespace Branonor.ElsaLix.TestSuite

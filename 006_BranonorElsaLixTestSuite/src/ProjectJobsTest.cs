@@ -1,0 +1,95 @@
+using System.Collections;
+using Branonor.ElsaLix.Business;
+using Branonor.ElsaLix.DataSets;
+using NUnit.Framework;
+
+namespace Branonor.ElsaLix.TestSuite
+{
+	/// <summary>
+	/// Jobs W5 (My Page), W19 (own profile) and W20 (user administration), through the business calls their pages make
+	/// </summary>
+	[TestFixture]
+	public class ProjectJobsTest : JobsTestBase
+	{
+		/// <summary>W5: My Page lists my projects, my open incidents and my test cases; choosing a project reads my role</summary>
+		[Test]
+		public void _01_MyPageListsMyProjectsIncidentsAndTestCases()
+		{
+			int projectId = NewProject("Jobs My Page");
+			int userId = NewUser("jobs.mypage", projectId, Project.ProjectRoleDeveloper);
+			int incidentId = new Incident().Insert(projectId, -1, -1, 1, userId, -1, "Mine", "Owned by me", "", -1, -1, -1, -1, -1, NullParameterDateTime);
+			new TestCase().Insert(1, projectId, -1, 1, userId, "My test", "", true);
+
+			ProjectData projects = new Project().RetrieveForUser(userId);
+			Assert.AreEqual(1, projects.Project.Count);
+			Assert.AreEqual("Jobs My Page", projects.Project[0].Name);
+			IncidentData incidents = new Incident().RetrieveOpenByOwnerId(userId);
+			Assert.AreEqual(1, incidents.Incident.Count);
+			Assert.AreEqual(incidentId, incidents.Incident[0].IncidentId);
+			DataSets.TestCaseData testCases = new TestCase().RetrieveByOwnerId(userId);
+			Assert.AreEqual(1, testCases.TestCase.Count);
+			Assert.AreEqual("My test", testCases.TestCase[0].Name);
+
+			Assert.AreEqual("Developer", new Project().RetrieveUserMembershipById(projectId, userId).ProjectUser[0].ProjectRoleName);
+			new User().UpdateLastOpenedProject(userId, projectId);
+			Assert.AreEqual(projectId, new User().RetrieveById(userId).User[0].LastOpenedProjectId);
+		}
+
+		/// <summary>A second membership of the same user in the same project is refused with its own exception</summary>
+		[Test]
+		public void _02_DuplicateMembershipIsRefused()
+		{
+			int projectId = NewProject("Jobs Membership");
+			int userId = NewUser("jobs.member", projectId, Project.ProjectRoleTester);
+			Assert.Throws<ProjectDuplicateMembershipRecordException>(() => new Project().InsertUserMembership(userId, projectId, Project.ProjectRoleManager));
+			Assert.AreEqual(Project.ProjectRoleTester, new Project().RetrieveUserMembershipById(projectId, userId).ProjectUser[0].ProjectRoleId);
+		}
+
+		/// <summary>W20: the administrator creates a user, finds it in the list, edits it; a user name in use is refused</summary>
+		[Test]
+		public void _03_AdministratorCreatesAndEditsUsers()
+		{
+			User user = new User();
+			int userId = NewUser("jobs.admin.new", -1, -1);
+			Assert.AreEqual("Job jobs.admin.new", user.RetrieveById(userId).User[0].FullName);
+			Assert.IsTrue(user.Authenticate("JOBS.ADMIN.NEW", "secret"));
+			Hashtable filters = new Hashtable();
+			filters["UserName"] = "jobs.admin";
+			Assert.AreEqual(1, user.Retrieve(filters).User.Count);
+
+			//The same name in another case is the same name
+			Assert.Throws<UserDuplicateUserNameException>(() => user.Insert("Other", "", "User", "Jobs.Admin.New", "o@example.com", "x", false, true));
+			int otherId = NewUser("jobs.admin.other", -1, -1);
+			UserData other = user.RetrieveById(otherId);
+			other.User[0].UserName = "jobs.admin.new";
+			Assert.Throws<UserDuplicateUserNameException>(() => user.Update(other));
+
+			//Deactivated, the user can no longer log in
+			other = user.RetrieveById(otherId);
+			other.User[0].ActiveYn = "N";
+			user.Update(other);
+			Assert.IsFalse(user.Authenticate("jobs.admin.other", "secret"));
+		}
+
+		/// <summary>W19: a user edits the profile and changes the password, giving the current one</summary>
+		[Test]
+		public void _04_UserChangesOwnProfileAndPassword()
+		{
+			User user = new User();
+			int userId = NewUser("jobs.profile", -1, -1);
+			UserData profile = user.RetrieveById(userId);
+			profile.User[0].FirstName = "Jo";
+			profile.User[0].MiddleInitial = "Q";
+			profile.User[0].EmailAddress = "jo@example.com";
+			user.Update(profile);
+			profile = user.RetrieveById(userId);
+			Assert.AreEqual("Jo Q jobs.profile", profile.User[0].FullName);
+			Assert.AreEqual("jo@example.com", profile.User[0].EmailAddress);
+
+			Assert.Throws<UserOldPasswordIncorrectException>(() => user.ChangePassword(userId, "wrong", "newer"));
+			user.ChangePassword(userId, "secret", "newer");
+			Assert.IsFalse(user.Authenticate("jobs.profile", "secret"));
+			Assert.IsTrue(user.Authenticate("jobs.profile", "newer"));
+		}
+	}
+}

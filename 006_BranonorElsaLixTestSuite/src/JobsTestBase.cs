@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using Branonor.ElsaLix.Business;
 using NUnit.Framework;
 
@@ -21,7 +22,7 @@ namespace Branonor.ElsaLix.TestSuite
 			return projectId;
 		}
 
-		/// <summary>Creates an active user (password "secret") with the given project role</summary>
+		/// <summary>Creates an active user (password "secret"), a member of the project in the given role unless projectId is -1</summary>
 		protected int NewUser(string userName, int projectId, int projectRoleId)
 		{
 			int userId = new User().Insert("Job", "", userName, userName, userName + "@example.com", "secret", false, true);
@@ -33,6 +34,17 @@ namespace Branonor.ElsaLix.TestSuite
 			return userId;
 		}
 
+		/// <summary>The values of one column of a table, joined with commas, to compare lists in one assert</summary>
+		protected static string Column(DataTable table, string column)
+		{
+			List<string> values = new List<string>();
+			foreach (DataRow row in table.Rows)
+			{
+				values.Add(row[column].ToString());
+			}
+			return string.Join(",", values);
+		}
+
 		/// <summary>Deletes the fixture's projects with all their artifacts, then its users</summary>
 		[OneTimeTearDown]
 		public void DeleteCreatedData()
@@ -41,6 +53,7 @@ namespace Branonor.ElsaLix.TestSuite
 			{
 				string p = " = " + id;
 				string tc = "(SELECT TEST_CASE_ID FROM TST_TEST_CASE WHERE PROJECT_ID" + p + ")";
+				string wf = "(SELECT WORKFLOW_ID FROM TST_WORKFLOW WHERE PROJECT_ID" + p + ")";
 				string[][] artifacts = {
 					new[] { "1", "SELECT REQUIREMENT_ID FROM TST_REQUIREMENT WHERE PROJECT_ID" + p },
 					new[] { "2", "SELECT TEST_CASE_ID FROM TST_TEST_CASE WHERE PROJECT_ID" + p },
@@ -62,10 +75,9 @@ namespace Branonor.ElsaLix.TestSuite
 					"TST_REQUIREMENT_USER WHERE REQUIREMENT_ID IN (SELECT REQUIREMENT_ID FROM TST_REQUIREMENT WHERE PROJECT_ID" + p + ")",
 					"TST_REQUIREMENT WHERE PROJECT_ID" + p, "TST_RELEASE WHERE PROJECT_ID" + p,
 					"TST_INCIDENT_TYPE WHERE PROJECT_ID" + p,
-					"TST_WORKFLOW_FIELD WHERE WORKFLOW_ID IN (SELECT WORKFLOW_ID FROM TST_WORKFLOW WHERE PROJECT_ID" + p + ")",
-					"TST_WORKFLOW_CUSTOM_PROPERTY WHERE WORKFLOW_ID IN (SELECT WORKFLOW_ID FROM TST_WORKFLOW WHERE PROJECT_ID" + p + ")",
-					"TST_WORKFLOW_TRANSITION_ROLE WHERE WORKFLOW_TRANSITION_ID IN (SELECT WORKFLOW_TRANSITION_ID FROM TST_WORKFLOW_TRANSITION WHERE WORKFLOW_ID IN (SELECT WORKFLOW_ID FROM TST_WORKFLOW WHERE PROJECT_ID" + p + "))",
-					"TST_WORKFLOW_TRANSITION WHERE WORKFLOW_ID IN (SELECT WORKFLOW_ID FROM TST_WORKFLOW WHERE PROJECT_ID" + p + ")",
+					"TST_WORKFLOW_FIELD WHERE WORKFLOW_ID IN " + wf, "TST_WORKFLOW_CUSTOM_PROPERTY WHERE WORKFLOW_ID IN " + wf,
+					"TST_WORKFLOW_TRANSITION_ROLE WHERE WORKFLOW_TRANSITION_ID IN (SELECT WORKFLOW_TRANSITION_ID FROM TST_WORKFLOW_TRANSITION WHERE WORKFLOW_ID IN " + wf + ")",
+					"TST_WORKFLOW_TRANSITION WHERE WORKFLOW_ID IN " + wf,
 					"TST_WORKFLOW WHERE PROJECT_ID" + p, "TST_INCIDENT_STATUS WHERE PROJECT_ID" + p,
 					"TST_INCIDENT_PRIORITY WHERE PROJECT_ID" + p, "TST_INCIDENT_SEVERITY WHERE PROJECT_ID" + p,
 					"TST_PROJECT_COLLECTION_ENTRY WHERE PROJECT_ID" + p, "TST_USER_ARTIFACT_FIELD WHERE PROJECT_ID" + p,

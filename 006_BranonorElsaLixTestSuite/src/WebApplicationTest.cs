@@ -1,0 +1,309 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using System.Web;
+using Branonor.ElsaLix.Business;
+using Branonor.ElsaLix.DataSets;
+using NUnit.Framework;
+
+namespace Branonor.ElsaLix.TestSuite
+{
+	/// <summary>
+	/// Jobs W1-W4, W21 and the pages of W5-W20 through the started web application, as a browser uses it;
+	/// mail is caught by an SMTP sink
+	/// </summary>
+	[TestFixture]
+	public class WebApplicationTest : JobsTestBase
+	{
+		private const string UserName = "web.jobs";
+		private Uri baseUri;
+		private CookieContainer cookies;
+		private Uri url;
+		private HttpStatusCode status;
+
+		/// <summary>The web services' host serves the application; the fixture's user has password "secret"</summary>
+		[OneTimeSetUp]
+		public void CreateUser()
+		{
+			baseUri = new Uri(new Uri(ConfigurationManager.AppSettings["ElsaLix.TestSuite.WebServiceUrl"]), "/");
+			NewUser(UserName, -1, -1);
+		}
+
+		/// <summary>Each test starts as a new browser</summary>
+		[SetUp]
+		public void NewBrowser()
+		{
+			cookies = new CookieContainer();
+		}
+
+		/// <summary>W1: a wrong password is refused; the right one logs in; the navigation bar logs out</summary>
+		[Test]
+		public void _01_LoginRefusesWrongPasswordAndLogsOut()
+		{
+			string html = LogIn(UserName, "wrong");
+			AssertAt("Login.aspx");
+			StringAssert.Contains("Invalid user name or password entered, please try again", html);
+			Assert.IsFalse(LoggedIn);
+
+			LogIn(UserName, "secret");
+			Assert.IsTrue(LoggedIn);
+			AssertAt("InvalidLicense.aspx");
+
+			//Administration.aspx skips the licence check, so it is where the navigation bar shows
+			html = OpenPage("Administration.aspx");
+			StringAssert.Contains("Only system administrators can use the administration pages.", html);
+			Submit(html, "__EVENTTARGET", "tstGlobalNavigation$btnLogOut");
+			AssertAt("Login.aspx");
+			Open("ProjectList.aspx");
+			AssertAt("Login.aspx");
+		}
+
+		/// <summary>W1: the demo login makes a demo account in project 1 and logs it in</summary>
+		[Test]
+		public void _02_DemoLoginCreatesAccountInProjectOne()
+		{
+			User user = new User();
+			Hashtable filters = new Hashtable();
+			filters["FirstName"] = User.UserDemoFirstName;
+			UserData before = user.Retrieve(filters);
+
+			Open("Login.aspx?demoLogin=true");
+			List<int> created = new List<int>();
+			foreach (UserData.UserRow row in user.Retrieve(filters).User)
+			{
+				if (before.User.Select("UserId = " + row.UserId).Length == 0) created.Add(row.UserId);
+			}
+			try
+			{
+				AssertAt("InvalidLicense.aspx");
+				Assert.IsTrue(LoggedIn);
+				Assert.AreEqual(1, created.Count);
+				Assert.AreEqual(1, user.RetrieveById(created[0]).User[0].LastOpenedProjectId);
+				Assert.AreEqual(Project.ProjectRoleManager, new Project().RetrieveUserMembershipById(1, created[0]).ProjectUser[0].ProjectRoleId);
+			}
+			finally
+			{
+				created.ForEach(user.DeleteDemoAccount);
+			}
+		}
+
+		/// <summary>W2: asking for an account mails the administrator</summary>
+		[Test]
+		public void _03_NeedAccountMailsTheAdministrator()
+		{
+			string html = Open("NeedAccount.aspx");
+			string mail = CatchMail(() => html = Submit(html, "txtFirstName", "Webjob", "txtMiddleInitial", "Q", "txtLastName", "Asker",
+				"txtEmailAddress", "asker@example.com", "btnSubmit.x", "1", "btnSubmit.y", "1"));
+			StringAssert.Contains("An email requesting new account access has been sent to the Administrator", html);
+			StringAssert.Contains("RCPT TO: <" + new User().RetrieveById(1).User[0].EmailAddress + ">", mail);
+			StringAssert.Contains("Request for New ElsaLix Account", mail);
+			StringAssert.Contains("First Name: Webjob", mail);
+		}
+
+		/// <summary>W3: an unknown user is refused; a known one gets a new password by mail, and it logs in</summary>
+		[Test]
+		public void _04_EmailPasswordResetsAndMailsIt()
+		{
+			NewUser("web.jobs.reset", -1, -1);
+			string html = Submit(Open("EmailPassword.aspx"), "txtUsername", "web.jobs.nobody", "btnReset.x", "1", "btnReset.y", "1");
+			StringAssert.Contains("No such user exists with that username!", html);
+
+			string mail = CatchMail(() => html = Submit(html, "txtUsername", "web.jobs.reset", "btnReset.x", "1", "btnReset.y", "1"));
+			StringAssert.Contains("The password has been sent to your email address!", html);
+			StringAssert.Contains("RCPT TO: <web.jobs.reset@example.com>", mail);
+			Match password = Regex.Match(mail, @"reset to:\s+(web\.jobs\.reset\d{1,3})\s");
+			Assert.IsTrue(password.Success, mail);
+			LogIn("web.jobs.reset", password.Groups[1].Value);
+			Assert.IsTrue(LoggedIn);
+		}
+
+		/// <summary>W4: pages behind the licence check show why they cannot open; a second session asks to take over</summary>
+		[Test]
+		public void _05_LicenceCheckAndSingleSession()
+		{
+			LogIn(UserName, "secret");
+			string html = OpenPage("ProjectList.aspx");
+			AssertAt("InvalidLicense.aspx");
+			StringAssert.Contains("This installation has no valid license.", html);
+
+			//The licence check ended that session while the user's entry stays: the next session must take over
+			html = Open("ProjectList.aspx");
+			AssertAt("ForceSession.aspx");
+			Submit(html, "__EVENTTARGET", "btnContinue");
+			AssertAt("InvalidLicense.aspx");
+
+			html = Open("ProjectList.aspx");
+			AssertAt("ForceSession.aspx");
+			Submit(html, "__EVENTTARGET", "btnLogOut");
+			AssertAt("Login.aspx");
+			Assert.IsFalse(LoggedIn);
+		}
+
+		/// <summary>W4: an error in a page reaches the error page; request validation errors re-run the page</summary>
+		[Test]
+		public void _06_ErrorsAreHandledByPageLayout()
+		{
+			LogIn(UserName, "secret");
+			string html = Open("ProjectList.aspx", "__VIEWSTATE=damaged!&__EVENTTARGET=");
+			Assert.AreEqual(HttpStatusCode.OK, status);
+			StringAssert.Contains("An error has occurred", html);
+			StringAssert.Contains("System.FormatException", html);
+
+			//Login.aspx has no such handler, so there the framework refuses the value
+			Open("Login.aspx?text=%3Cscript%3E");
+			Assert.AreEqual(HttpStatusCode.InternalServerError, status);
+			Open("ProjectList.aspx?text=%3Cscript%3E");
+			Assert.AreEqual(HttpStatusCode.OK, status);
+		}
+
+		/// <summary>W21: the help frameset, its contents, a section and a picture</summary>
+		[Test]
+		public void _07_HelpShowsContentsSectionsAndPictures()
+		{
+			string manual = "helpUrl=ElsaLix%20User%20Manual.xml";
+			StringAssert.Contains("ReadingPane.aspx?helpUrl=ElsaLix User Manual.xml&amp;section=Login", Open("Help/Frameset.aspx?section=Login"));
+			StringAssert.Contains(">Logging In</a>", Open("Help/TableOfContents.aspx?" + manual));
+			string html = Open("Help/ReadingPane.aspx?" + manual + "&section=Login");
+			StringAssert.Contains("<a name=\"Login\">Logging In</a>", html);
+			StringAssert.Contains("GraphicsViewer.aspx?helpUrl=ElsaLix User Manual.xml&amp;name=login.png", html);
+			html = Open("Help/GraphicsViewer.aspx?" + manual + "&name=login.png");
+			StringAssert.StartsWith("\u0089PNG\r\n", html);
+		}
+
+		/// <summary>W5-W20: every page compiles and binds; all but Administration.aspx stop at the licence check</summary>
+		[Test]
+		public void _08_EveryPageOpens()
+		{
+			LogIn("administrator", "PleaseChange");
+			string[] pages = { "Default.aspx", "ProjectList.aspx", "ProjectHome.aspx", "IncidentList.aspx", "IncidentDetails.aspx",
+				"Releases.aspx", "ReleaseDetails.aspx", "Requirements.aspx", "RequirementDetails.aspx", "TestCaseList.aspx",
+				"TestCaseDetails.aspx", "TestCaseExecution.aspx", "TestRunDetails.aspx", "ChartViewer.aspx", "Reports.aspx",
+				"ReportConfiguration.aspx", "ReportViewer.aspx", "UserProfile.aspx", "AdministrationUserDetails.aspx", "Administration.aspx" };
+			string html = null;
+			foreach (string page in pages)
+			{
+				html = OpenPage(page);
+				Assert.AreEqual(HttpStatusCode.OK, status, page);
+				Assert.AreEqual(page == "Administration.aspx" ? "/" + page : "/InvalidLicense.aspx", url.AbsolutePath, page);
+				StringAssert.DoesNotContain("An error has occurred", html, page);
+			}
+			StringAssert.Contains("System Administrator", html);
+		}
+
+		/// <summary>Whether the browser holds the forms authentication ticket</summary>
+		private bool LoggedIn => cookies.GetCookies(baseUri)[".ELSALIXAUTH"] != null;
+
+		/// <summary>Checks the page the last request ended on</summary>
+		private void AssertAt(string page)
+		{
+			Assert.AreEqual("/" + page, url.AbsolutePath);
+		}
+
+		/// <summary>Logs in through the login form</summary>
+		private string LogIn(string userName, string password)
+		{
+			return Submit(Open("Login.aspx"), "txtUsername", userName, "txtPassword", password, "btnLogin.x", "1", "btnLogin.y", "1");
+		}
+
+		/// <summary>Opens a page; when ForceSession.aspx asks, ends the user's other session and goes on</summary>
+		private string OpenPage(string page)
+		{
+			string html = Open(page);
+			return url.AbsolutePath == "/ForceSession.aspx" ? Submit(html, "__EVENTTARGET", "btnContinue") : html;
+		}
+
+		/// <summary>Posts the form of the page last opened: its hidden fields and the given name/value pairs</summary>
+		private string Submit(string html, params string[] fields)
+		{
+			Dictionary<string, string> values = new Dictionary<string, string>();
+			foreach (Match hidden in Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+			{
+				values[hidden.Groups[1].Value] = HttpUtility.HtmlDecode(hidden.Groups[2].Value);
+			}
+			for (int i = 0; i < fields.Length; i += 2)
+			{
+				values[fields[i]] = fields[i + 1];
+			}
+			return Open(url.PathAndQuery, string.Join("&", values.Select(v => HttpUtility.UrlEncode(v.Key) + "=" + HttpUtility.UrlEncode(v.Value))));
+		}
+
+		/// <summary>Requests a page (POST when a form is given), follows redirects, returns the last response's text</summary>
+		private string Open(string page, string form = null)
+		{
+			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(baseUri, page));
+			request.CookieContainer = cookies;
+			request.Proxy = null;
+			if (form != null)
+			{
+				byte[] data = Encoding.ASCII.GetBytes(form);
+				request.Method = "POST";
+				request.ContentType = "application/x-www-form-urlencoded";
+				using (Stream stream = request.GetRequestStream())
+				{
+					stream.Write(data, 0, data.Length);
+				}
+			}
+			HttpWebResponse response;
+			try
+			{
+				response = (HttpWebResponse)request.GetResponse();
+			}
+			catch (WebException exception) when (exception.Response != null)
+			{
+				response = (HttpWebResponse)exception.Response;
+			}
+			using (response)
+			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding(28591)))
+			{
+				status = response.StatusCode;
+				url = response.ResponseUri;
+				return reader.ReadToEnd();
+			}
+		}
+
+		/// <summary>Runs a step while an SMTP sink on 127.0.0.1:25 (the mail server) takes one mail; returns the dialogue</summary>
+		private static string CatchMail(Action step)
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 25);
+			listener.Start();
+			try
+			{
+				Task<string> mail = Task.Run(() =>
+				{
+					using (TcpClient client = listener.AcceptTcpClient())
+					{
+						StreamReader reader = new StreamReader(client.GetStream());
+						StreamWriter writer = new StreamWriter(client.GetStream()) { NewLine = "\r\n", AutoFlush = true };
+						StringBuilder received = new StringBuilder();
+						bool data = false;
+						writer.WriteLine("220 localhost");
+						for (string line; (line = reader.ReadLine()) != null; received.AppendLine(line))
+						{
+							if (!data || line == ".")
+							{
+								writer.WriteLine(data ? "250 OK" : line.StartsWith("DATA") ? "354 Go ahead" : line.StartsWith("QUIT") ? "221 Bye" : "250 OK");
+							}
+							data = data ? line != "." : line.StartsWith("DATA");
+						}
+						return received.ToString();
+					}
+				});
+				step();
+				Assert.IsTrue(mail.Wait(10000), "No mail reached the SMTP sink");
+				return mail.Result;
+			}
+			finally
+			{
+				listener.Stop();
+			}
+		}
+	}
+}

@@ -42,7 +42,7 @@ namespace Branonor.ElsaLix.Stubs.JiraSoapService
 			string password = ConfigurationManager.AppSettings["JiraStandIn.User." + in0];
 			if (password == null || password != in1)
 			{
-				throw new SoapException("com.atlassian.jira.rpc.exception.RemoteAuthenticationException: Invalid username or password.", SoapException.ClientFaultCode);
+				throw new SoapException("Login refused: unknown user or wrong password", SoapException.ClientFaultCode);
 			}
 			string token = Guid.NewGuid().ToString("N").Substring(0, 10);
 			tokens[token] = in0;
@@ -59,9 +59,9 @@ namespace Branonor.ElsaLix.Stubs.JiraSoapService
 		public RemoteIssue createIssue(string in0, RemoteIssue in1)
 		{
 			string user = CheckToken(in0);
-			if (in1 == null || in1.project == null || in1.project == "" || in1.summary == null || in1.summary == "")
+			if (in1 == null || in1.project == null || in1.project == "" || in1.type == null || in1.type == "" || in1.summary == null || in1.summary == "")
 			{
-				throw new SoapException("com.atlassian.jira.rpc.exception.RemoteValidationException: project and summary are required.", SoapException.ClientFaultCode);
+				throw new SoapException("The issue needs a project, a type and a summary", SoapException.ClientFaultCode);
 			}
 			lock (fileLock)
 			{
@@ -140,7 +140,7 @@ namespace Branonor.ElsaLix.Stubs.JiraSoapService
 			string user = (token == null) ? null : (string)tokens[token];
 			if (user == null)
 			{
-				throw new SoapException("com.atlassian.jira.rpc.exception.RemoteAuthenticationException: User not authenticated yet, or session timed out.", SoapException.ClientFaultCode);
+				throw new SoapException("Unknown token: log in first", SoapException.ClientFaultCode);
 			}
 			return user;
 		}
@@ -154,7 +154,7 @@ namespace Branonor.ElsaLix.Stubs.JiraSoapService
 					return issue;
 				}
 			}
-			throw new SoapException("com.atlassian.jira.rpc.exception.RemotePermissionException: This issue does not exist or you don't have permission to view it.", SoapException.ClientFaultCode);
+			throw new SoapException("No such issue", SoapException.ClientFaultCode);
 		}
 
 		private static RemoteIssue ToRemote(StoredIssue stored, int id)

@@ -1,4 +1,6 @@
+using System;
 using System.Collections;
+using System.Data;
 using Branonor.ElsaLix.Business;
 using Branonor.ElsaLix.DataSets;
 using NUnit.Framework;
@@ -6,7 +8,8 @@ using NUnit.Framework;
 namespace Branonor.ElsaLix.TestSuite
 {
 	/// <summary>
-	/// Jobs W5 (My Page), W19 (own profile) and W20 (user administration), through the business calls their pages make
+	/// Jobs W5 (My Page), W6 (project home), W19 (own profile) and W20 (user administration), through the business calls
+	/// their pages make
 	/// </summary>
 	[TestFixture]
 	public class ProjectJobsTest : JobsTestBase
@@ -90,6 +93,52 @@ namespace Branonor.ElsaLix.TestSuite
 			user.ChangePassword(userId, "secret", "newer");
 			Assert.IsFalse(user.Authenticate("jobs.profile", "secret"));
 			Assert.IsTrue(user.Authenticate("jobs.profile", "newer"));
+		}
+
+		/// <summary>W6: the project home shows its owners, open issues, incidents by status and priority (all
+		/// releases or one), requirements by scope and importance, incidents per requirement, test status and runs</summary>
+		[Test]
+		public void _05_ProjectHomeSummarisesTheProject()
+		{
+			int projectId = NewProject("Jobs Project Home");
+			int userId = NewUser("jobs.owner", projectId, Project.ProjectRoleProjectOwner);
+			int releaseId = new Release().Insert(projectId, userId, "Home", "", "1.0", -1, true);
+			Incident incident = new Incident();
+			int critical = incident.RetrieveIncidentPriorities(projectId, true).IncidentPriority[0].PriorityId;
+			int issue = (int)incident.RetrieveIncidentTypes(projectId, true).IncidentType.Select("Name = 'Issue'")[0]["IncidentTypeId"];
+			incident.Insert(projectId, critical, -1, userId, -1, -1, "Late", "", "", releaseId, -1, -1, issue, -1, NullParameterDateTime);
+			incident.Insert(projectId, -1, -1, userId, -1, -1, "Typo", "", "", -1, -1, -1, -1, -1, NullParameterDateTime);
+
+			//A critical requirement's test case fails in a run, with an incident on its step
+			int requirementId = new Requirement().Insert(userId, projectId, releaseId, -1, 1, userId, 1, "Printing", "");
+			TestCase testCase = new TestCase();
+			int testCaseId = testCase.Insert(userId, projectId, -1, userId, -1, "Print", "", true);
+			testCase.InsertStep(userId, testCaseId, -1, "Print", "Printed", "");
+			DataSets.TestCaseData covered = testCase.RetrieveCoveredByRequirementId(0, projectId, requirementId);
+			testCase.AddCoverage(testCaseId, testCase.RetrieveAvailableByRequirementId(0, projectId, requirementId), covered);
+			testCase.SaveCoverage(projectId, requirementId, covered);
+			TestRun testRun = new TestRun();
+			TestRunData run = testRun.CreateFromTestCase(userId, projectId, releaseId, new ArrayList { testCaseId });
+			run.TestRunStep[0].ExecutionStatusId = ExecutionStatus.Failed;
+			testRun.UpdateExecutionStatus(run, 0, DateTime.Now);
+			testRun.Save(run, projectId);
+			int stepId = testRun.RetrieveByIdWithSteps(run.TestRun[0].TestRunId).TestRunStep[0].TestRunStepId;
+			incident.Insert(projectId, -1, -1, userId, -1, stepId, "Paper jam", "", "", releaseId, -1, -1, -1, -1, NullParameterDateTime);
+
+			Assert.AreEqual("Job jobs.owner", new User().RetrieveOwnersByProjectId(projectId).User.Select("UserId = " + userId)[0]["FullName"]);
+			Assert.AreEqual("Late", Column(incident.RetrieveOpenIssues(projectId, -1, 5).Incident, "Name"));
+			DataRow fresh = incident.RetrieveProjectSummary(projectId, -1, -1).Tables["IncidentSummary"].Select("IncidentStatusName = 'New'")[0];
+			Assert.AreEqual("1,2,3", fresh[critical.ToString()] + "," + fresh["None"] + "," + fresh["Total"]);
+			Assert.AreEqual(2, incident.RetrieveProjectSummary(projectId, -1, releaseId).Tables["IncidentSummary"].Select("IncidentStatusName = 'New'")[0]["Total"]);
+			DataRow requested = new Requirement().RetrieveProjectSummary(projectId, releaseId).Tables["RequirementSummary"].Rows.Find(1);
+			Assert.AreEqual("Requested,1,1", requested["ScopeLevelName"] + "," + requested["1"] + "," + requested["Total"]);
+			DataRow counts = new Requirement().RetrieveIncidentCount(projectId, -1).Tables["RequirementIncidentCount"].Rows[0];
+			Assert.AreEqual("Printing,1,1", counts["Name"] + "," + counts["IncidentOpenCount"] + "," + counts["IncidentTotalCount"]);
+			DataRow status = testCase.RetrieveExecutionStatusSummary(projectId, -1).Tables["ExecutionStatusSummary"].Rows[0];
+			Assert.AreEqual("Failed,1", status["ExecutionStatusName"] + "," + status["StatusCount"]);
+			DataRow daily = testRun.RetrieveDailyCount(projectId, 5, releaseId).Tables["TestRunDailyCount"].Rows[0];
+			Assert.AreEqual(DateTime.Today + ",1", daily["ExecutionDate"] + "," + daily["ExecutionCount"]);
+			Assert.AreEqual(1, testRun.CountByRelease(releaseId));
 		}
 	}
 }

@@ -6,7 +6,7 @@ using NUnit.Framework;
 namespace Branonor.ElsaLix.TestSuite
 {
 	/// <summary>
-	/// Job W9 (releases), through the business calls the Releases page makes
+	/// Jobs W9 (releases) and W10 (release details), through the business calls their pages make
 	/// </summary>
 	[TestFixture]
 	public class ReleaseJobsTest : JobsTestBase
@@ -45,6 +45,36 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual("Between,First", Column(releases.Release, "Name"));
 			Assert.AreEqual("1,2", Column(releases.Release, "Position"));
 			Assert.IsTrue(incident.RetrieveById(incidentId).Incident[0].IsDetectedReleaseIdNull());
+		}
+
+		/// <summary>W10: the release's incidents (detected, resolved or verified in it, as its filter chooses) by type;
+		/// its test cases are mapped to it, folders not</summary>
+		[Test]
+		public void _02_ReleaseDetailsListItsIncidentsAndMapNoFolder()
+		{
+			int projectId = NewProject("Jobs Release Details");
+			Release release = new Release();
+			int releaseId = release.Insert(projectId, 1, "Details", "", "3.0", -1, true);
+			int otherId = release.Insert(projectId, 1, "Other", "", "3.1", -1, true);
+			Incident incident = new Incident();
+			IncidentData types = incident.RetrieveIncidentTypes(projectId, true);
+			int bug = (int)types.IncidentType.Select("Name = 'Bug'")[0]["IncidentTypeId"];
+			incident.Insert(projectId, -1, -1, 1, -1, -1, "Wish", "", "", releaseId, -1, -1, (int)types.IncidentType.Select("Name = 'Enhancement'")[0]["IncidentTypeId"], -1, NullParameterDateTime);
+			incident.Insert(projectId, -1, -1, 1, -1, -1, "Crash", "", "", releaseId, otherId, -1, bug, -1, NullParameterDateTime);
+			incident.Insert(projectId, -1, -1, 1, -1, -1, "Fixed", "", "", otherId, releaseId, releaseId, bug, -1, NullParameterDateTime);
+			foreach (string[] filter in new[] { new[] { "DetectedReleaseId", "Crash,Wish" }, new[] { "ResolvedReleaseId", "Fixed" }, new[] { "VerifiedReleaseId", "Fixed" } })
+			{
+				Hashtable filters = new Hashtable();
+				filters.Add(filter[0], releaseId);
+				Assert.AreEqual(filter[1], Column(incident.Retrieve(projectId, "IncidentTypeName", true, 1, 15, filters).Incident, "Name"));
+				Assert.AreEqual(filter[1].Split(',').Length, incident.Count(projectId, filters));
+			}
+
+			//The test case tab's selector (its mapping path is CoverageTest's) refuses a folder
+			TestCase testCase = new TestCase();
+			int folder = testCase.InsertFolder(1, projectId, -1, 1, -1, "Folder", "");
+			DataSets.TestCaseData available = testCase.RetrieveAvailableByReleaseId(0, projectId, releaseId);
+			Assert.Throws<TestCaseFolderCoverageNotAllowed>(() => testCase.AddCoverage(folder, available, testCase.RetrieveMappedByReleaseId(0, projectId, releaseId)));
 		}
 	}
 }

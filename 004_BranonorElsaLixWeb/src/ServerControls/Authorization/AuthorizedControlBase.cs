@@ -11,7 +11,7 @@ namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 	public class AuthorizedControlBase : IAuthorizedControl
 	{
 		/// <summary>
-		/// Defaults to PROJECT_ROLE_ALL, so a control with no minimum set is authorized for every
+		/// Defaults to 0 (all roles), so a control with no minimum set is authorized for every
 		/// role.
 		/// </summary>
 		protected int minimumProjectRoleId = 0;

@@ -15,7 +15,7 @@ namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 		private System.Collections.ArrayList values;
 
 		/// <summary>
-		/// These ids feed the designer drop-down. PROJECT_ROLE_SYSTEM_ADMIN is not among them,
+		/// These ids feed the designer drop-down. Project.ProjectRoleSystemAdministrator is not among them,
 		/// although ConvertFrom accepts its name.
 		/// </summary>
 		public ProjectRoleTypeConvertor()
@@ -68,7 +68,7 @@ namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 				//Get the correct X button type based on the sting value
 				int val = 0;
 				// Matching is exact and case-sensitive. Any other string, "All Users" included,
-				// yields PROJECT_ROLE_ALL rather than an error.
+				// yields 0 (all roles) rather than an error.
 				switch ((string)value)
 				{
 					case "Project Owner":
@@ -112,8 +112,8 @@ namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 				//Get the correct string for the value
 				string strRole = "All Users";
 				// Unboxing throws if value is null or not a boxed int. Any id not listed,
-				// PROJECT_ROLE_ALL included, displays as "All Users", which ConvertFrom maps back
-				// to PROJECT_ROLE_ALL.
+				// 0 (all roles) included, displays as "All Users", which ConvertFrom maps back
+				// to 0.
 				switch ((int)value)
 				{
 					case (int)Project.ProjectRoleProjectOwner:

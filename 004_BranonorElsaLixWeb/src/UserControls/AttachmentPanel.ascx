@@ -4,7 +4,7 @@
 	<HeaderStyle CssClass="Header" />
 	<AlternatingItemStyle CssClass="AlternatingItem" />
 	<Columns>
-		<asp:BoundColumn DataField="Filename" HeaderText="Filename" />
+		<asp:HyperLinkColumn DataTextField="Filename" HeaderText="Filename" DataNavigateUrlField="AttachmentId" DataNavigateUrlFormatString="~/AttachmentDownload.aspx?attachmentId={0}" />
 		<asp:BoundColumn DataField="Description" HeaderText="Description" />
 		<asp:BoundColumn DataField="AuthorName" HeaderText="Uploaded By" />
 		<asp:BoundColumn DataField="UploadDate" HeaderText="Uploaded On" DataFormatString="{0:d-MMM-yyyy}" />

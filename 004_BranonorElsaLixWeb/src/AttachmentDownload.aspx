@@ -1,0 +1,1 @@
+<%@ Page Language="c#" AutoEventWireup="false" Inherits="Branonor.ElsaLix.Web.AttachmentDownload" %>

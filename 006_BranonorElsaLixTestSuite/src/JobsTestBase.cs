@@ -22,6 +22,12 @@ namespace Branonor.ElsaLix.TestSuite
 			return projectId;
 		}
 
+		/// <summary>Has the fixture delete a project that a test created through a page</summary>
+		protected void AdoptProject(int projectId)
+		{
+			projectIds.Add(projectId);
+		}
+
 		/// <summary>Creates an active user (password "secret"), a member of the project in the given role unless projectId is -1</summary>
 		protected int NewUser(string userName, int projectId, int projectRoleId)
 		{

@@ -28,6 +28,7 @@ namespace Branonor.ElsaLix.TestSuite
 		private CookieContainer cookies;
 		private Uri url;
 		private HttpStatusCode status;
+		private string lastHtml;
 
 		/// <summary>The web services' host serves the application; the fixture's user has password "secret"</summary>
 		[OneTimeSetUp]
@@ -186,7 +187,8 @@ namespace Branonor.ElsaLix.TestSuite
 			string[] pages = { "Default.aspx", "ProjectList.aspx", "ProjectHome.aspx", "IncidentList.aspx", "IncidentDetails.aspx",
 				"Releases.aspx", "ReleaseDetails.aspx", "Requirements.aspx", "RequirementDetails.aspx", "TestCaseList.aspx",
 				"TestCaseDetails.aspx", "TestCaseExecution.aspx", "TestRunDetails.aspx", "ChartViewer.aspx", "Reports.aspx",
-				"ReportConfiguration.aspx", "ReportViewer.aspx", "UserProfile.aspx", "AdministrationUserDetails.aspx", "Administration.aspx" };
+				"ReportConfiguration.aspx", "ReportViewer.aspx", "UserProfile.aspx", "AdministrationUserDetails.aspx", "AttachmentDownload.aspx?attachmentId=1",
+				"Administration.aspx" };
 			string html = null;
 			foreach (string page in pages)
 			{
@@ -196,6 +198,92 @@ namespace Branonor.ElsaLix.TestSuite
 				StringAssert.DoesNotContain("An error has occurred", html, page);
 			}
 			StringAssert.Contains("System Administrator", html);
+		}
+
+		/// <summary>W20: a project added on the projects panel is found by the name filter and edited there</summary>
+		[Test]
+		public void _09_AdministrationAddsFiltersAndEditsProjects()
+		{
+			string name = "Web Jobs Admin " + DateTime.Now.Ticks;
+			OpenAdministration("pnlViewEditProjects");
+			string html = Submit(lastHtml, "txtNewProjectName", name, "txtNewProjectDescription", "", "txtNewProjectWebsite", "", "ddlNewProjectActive", "Y",
+				"btnInsertProject.x", "1", "btnInsertProject.y", "1");
+			StringAssert.Contains("The project was added.", html);
+			html = Submit(html, "__EVENTTARGET", "grdProjectList$SubHeaderRow$btnFilter", "grdProjectList$SubHeaderRow$txtNameFilter", name);
+			ProjectData found = new Project().Retrieve(new Hashtable { { "Name", name } }, -1);
+			Assert.AreEqual(1, found.Project.Count);
+			AdoptProject(found.Project[0].ProjectId);
+			Assert.AreEqual(1, Regex.Matches(html, "grdProjectList\\$ctl\\d+\\$btnEdit").Count);
+			StringAssert.Contains(string.Format("PR{0:000000}", found.Project[0].ProjectId), html);
+
+			html = Submit(html, "__EVENTTARGET", "grdProjectList$ctl02$btnEdit");
+			html = Submit(html, "__EVENTTARGET", "grdProjectList$ctl02$btnUpdate", "grdProjectList$ctl02$txtName", name + " B",
+				"grdProjectList$ctl02$txtWebsite", "www.example.com", "grdProjectList$ctl02$txtDescription", "", "grdProjectList$ctl02$ddlActive", "N");
+			ProjectData.ProjectRow project = new Project().RetrieveById(found.Project[0].ProjectId).Project[0];
+			Assert.AreEqual(name + " B", project.Name);
+			Assert.AreEqual("www.example.com", project.Website);
+			Assert.AreEqual("N", project.ActiveYn);
+		}
+
+		/// <summary>W20: the users panel filters the users; a non-administrator sees none of it</summary>
+		[Test]
+		public void _10_AdministrationFiltersUsers()
+		{
+			OpenAdministration("pnlViewEditUsers");
+			string html = Submit(lastHtml, "__EVENTTARGET", "grdUserList$SubHeaderRow$btnFilter", "grdUserList$SubHeaderRow$txtUserNameFilter", UserName + ".");
+			Assert.AreEqual(Column(new User().Retrieve(new Hashtable { { "UserName", UserName + "." } }).User, "UserId"),
+				string.Join(",", Regex.Matches(html, "AdministrationUserDetails.aspx\\?userId=(\\d+)").Cast<Match>().Select(m => m.Groups[1].Value)));
+			StringAssert.DoesNotContain("userId=1\"", html);
+
+			NewBrowser();
+			OpenAdministration("pnlViewEditProjects", UserName, "secret");
+			StringAssert.Contains("Only system administrators can use the administration pages.", lastHtml);
+			StringAssert.DoesNotContain("grdProjectList", lastHtml);
+		}
+
+		/// <summary>W20: on the project in session, a member is added, given another role and removed</summary>
+		[Test]
+		public void _11_AdministrationManagesProjectMembership()
+		{
+			int projectId = NewProject("Web Jobs Membership");
+			int userId = NewUser("web.jobs.member", -1, -1);
+			OpenAdministration("pnlProjectMembership");
+			Submit(lastHtml, "__EVENTTARGET", "tstGlobalNavigation$ddlChooseProject", "tstGlobalNavigation$ddlChooseProject", projectId.ToString());
+			string html = OpenPage("Administration.aspx?administrationPanel=pnlProjectMembership");
+
+			html = Submit(html, "ddlNewMember", userId.ToString(), "ddlNewMemberRole", Project.ProjectRoleTester.ToString(), "btnAddMember.x", "1", "btnAddMember.y", "1");
+			Assert.AreEqual(Project.ProjectRoleTester, new Project().RetrieveUserMembershipById(projectId, userId).ProjectUser[0].ProjectRoleId);
+			string row = Regex.Match(html, "<td>web.jobs.member</td>(?:(?!</tr>).)*__doPostBack\\(&#39;(grdProjectMembership\\$ctl\\d+\\$)btnEdit", RegexOptions.Singleline).Groups[1].Value;
+			html = Submit(html, "__EVENTTARGET", row + "btnEdit");
+			html = Submit(html, "__EVENTTARGET", row + "btnUpdate", row + "ddlProjectRole", Project.ProjectRoleManager.ToString());
+			Assert.AreEqual(Project.ProjectRoleManager, new Project().RetrieveUserMembershipById(projectId, userId).ProjectUser[0].ProjectRoleId);
+			StringAssert.Contains("<td>web.jobs.member</td><td>Manager</td>", html.Replace("\t", "").Replace("\n", ""));
+
+			html = Submit(html, "__EVENTTARGET", row + "btnRemove");
+			Assert.AreEqual(0, new Project().RetrieveUserMembershipById(projectId, userId).ProjectUser.Count);
+			StringAssert.DoesNotContain("<td>web.jobs.member</td>", html);
+		}
+
+		/// <summary>W20: the active users panel names the logged-in user; the licence panel reports the licence Invalid</summary>
+		[Test]
+		public void _12_AdministrationShowsActiveUsersAndLicence()
+		{
+			OpenAdministration("pnlActiveUsers");
+			StringAssert.Contains("<td>System Administrator</td><td>administrator</td>", lastHtml);
+			string html = OpenPage("Administration.aspx?administrationPanel=pnlLicenseDetails");
+			StringAssert.Contains("<td>License Type:</td><td><span id=\"lblLicenseType\">Invalid</span>", html);
+		}
+
+		/// <summary>Logs in (the administrator unless told) and opens a panel of the administration page in a session that stays</summary>
+		private void OpenAdministration(string panel, string userName = "administrator", string password = "PleaseChange")
+		{
+			string html = LogIn(userName, password);
+			if (url.AbsolutePath == "/ForceSession.aspx")
+			{
+				Submit(html, "__EVENTTARGET", "btnContinue");
+			}
+			lastHtml = OpenPage("Administration.aspx?administrationPanel=" + panel);
+			AssertAt("Administration.aspx");
 		}
 
 		/// <summary>Whether the browser holds the forms authentication ticket</summary>

@@ -7,6 +7,5 @@
 	<asp:HyperLink id="lnkActiveUsers" runat="server" NavigateUrl='<%# "~/Administration.aspx?administrationPanel=" + AdministrationBase.ADMINISTRATION_PANEL_ACTIVE_USERS %>'>Active Users</asp:HyperLink> |
 	<asp:HyperLink id="lnkEditCustomProperties" runat="server" NavigateUrl='<%# "~/Administration.aspx?administrationPanel=" + AdministrationBase.ADMINISTRATION_PANEL_EDIT_CUSTOM_PROPERTIES %>'>Custom Properties</asp:HyperLink> |
 	<asp:HyperLink id="lnkEditPropertyLists" runat="server" NavigateUrl='<%# "~/Administration.aspx?administrationPanel=" + AdministrationBase.ADMINISTRATION_PANEL_EDIT_PROPERTY_LISTS %>'>Property Lists</asp:HyperLink> |
-	<asp:HyperLink id="lnkLicenseDetails" runat="server" NavigateUrl='<%# "~/Administration.aspx?administrationPanel=" + AdministrationBase.ADMINISTRATION_PANEL_LICENSE_DETAILS %>'>License Details</asp:HyperLink> |
-	<asp:HyperLink id="lnkAddOnsDownloads" runat="server" NavigateUrl='<%# "~/Administration.aspx?administrationPanel=" + AdministrationBase.ADMINISTRATION_PANEL_ADD_ONS_DOWNLOADS %>'>Add-Ons &amp; Downloads</asp:HyperLink>
+	<asp:HyperLink id="lnkLicenseDetails" runat="server" NavigateUrl='<%# "~/Administration.aspx?administrationPanel=" + AdministrationBase.ADMINISTRATION_PANEL_LICENSE_DETAILS %>'>License Details</asp:HyperLink>
 </p>

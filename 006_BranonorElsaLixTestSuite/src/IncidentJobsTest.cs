@@ -204,5 +204,34 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual("0-14 days", aging.Rows[0]["Age"]);
 			Assert.AreEqual(1, aging.Rows[0][low.ToString()]);
 		}
+
+		/// <summary>W20 workflows: an execute role on a transition offers its status to that role alone (a notify role does
+		/// not), and a field made inactive or required for a status is reported so</summary>
+		[Test]
+		public void _07_WorkflowRolesAndFieldStatesDecideWhatIsOffered()
+		{
+			int projectId = NewProject("Jobs Workflow Rules");
+			Workflow workflow = new Workflow();
+			int workflowId = workflow.GetDefaultWorkflow(projectId);
+			IncidentData statuses = incident.RetrieveIncidentStatuses(projectId, false);
+			int newId = (int)statuses.IncidentStatus.Select("Name = 'New'")[0]["IncidentStatusId"];
+			int closedId = (int)statuses.IncidentStatus.Select("Name = 'Closed'")[0]["IncidentStatusId"];
+			int transitionId = workflow.InsertTransition(workflowId, newId, closedId, "Close At Once");
+			workflow.InsertTransitionRole(transitionId, Project.ProjectRoleObserver, Workflow.WorkflowTransitionRoleType.Execute);
+			workflow.InsertTransitionRole(transitionId, Project.ProjectRoleTester, Workflow.WorkflowTransitionRoleType.Notify);
+			Assert.AreEqual("Closed,New", Column(incident.RetrieveIncidentStatusesFromWorkflow(workflowId, newId, Project.ProjectRoleObserver, false, false).IncidentStatus, "Name"));
+			StringAssert.DoesNotContain("Closed", Column(incident.RetrieveIncidentStatusesFromWorkflow(workflowId, newId, Project.ProjectRoleTester, false, false).IncidentStatus, "Name"));
+
+			workflow.LoadWorkflowFieldState(workflowId, newId);
+			Assert.IsTrue(workflow.IsFieldActive("SeverityId"));
+			//SeverityId and OwnerId, as the reference rows number the incident fields
+			workflow.SetFieldActive(1, false);
+			workflow.SetFieldActive(6, true);
+			workflow.SetFieldRequired(6, true);
+			workflow.LoadWorkflowFieldState(workflowId, newId);
+			Assert.IsFalse(workflow.IsFieldActive("SeverityId"));
+			Assert.IsTrue(workflow.IsFieldActive("OwnerId"));
+			Assert.IsTrue(workflow.IsFieldRequired("OwnerId"));
+		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -247,9 +248,8 @@ namespace Branonor.ElsaLix.TestSuite
 		{
 			int projectId = NewProject("Web Jobs Membership");
 			int userId = NewUser("web.jobs.member", -1, -1);
-			OpenAdministration("pnlProjectMembership");
-			Submit(lastHtml, "__EVENTTARGET", "tstGlobalNavigation$ddlChooseProject", "tstGlobalNavigation$ddlChooseProject", projectId.ToString());
-			string html = OpenPage("Administration.aspx?administrationPanel=pnlProjectMembership");
+			OpenProjectAdministration(projectId, "pnlProjectMembership");
+			string html = lastHtml;
 
 			html = Submit(html, "ddlNewMember", userId.ToString(), "ddlNewMemberRole", Project.ProjectRoleTester.ToString(), "btnAddMember.x", "1", "btnAddMember.y", "1");
 			Assert.AreEqual(Project.ProjectRoleTester, new Project().RetrieveUserMembershipById(projectId, userId).ProjectUser[0].ProjectRoleId);
@@ -272,6 +272,99 @@ namespace Branonor.ElsaLix.TestSuite
 			StringAssert.Contains("<td>System Administrator</td><td>administrator</td>", lastHtml);
 			string html = OpenPage("Administration.aspx?administrationPanel=pnlLicenseDetails");
 			StringAssert.Contains("<td>License Type:</td><td><span id=\"lblLicenseType\">Invalid</span>", html);
+		}
+
+		/// <summary>W20: an incident type is added on its panel and renamed in the grid</summary>
+		[Test]
+		public void _13_AdministrationAddsAndRenamesIncidentTypes()
+		{
+			int projectId = NewProject("Web Jobs Types");
+			OpenProjectAdministration(projectId, "pnlEditIncidentTypes");
+			string html = Submit(lastHtml, "txtNewIncidentType", "Defect", "chkNewIncidentTypeRisk", "on", "btnAddIncidentType.x", "1", "btnAddIncidentType.y", "1");
+			html = Submit(html, RowField(html, "Defect", "txtName"), "Flaw", "btnSaveIncidentTypes.x", "1", "btnSaveIncidentTypes.y", "1");
+			DataRow[] types = new Incident().RetrieveIncidentTypes(projectId, false).IncidentType.Select("Name IN ('Defect', 'Flaw')");
+			Assert.AreEqual(1, types.Length);
+			Assert.AreEqual("Flaw", types[0]["Name"]);
+			Assert.AreEqual("Y", types[0]["RiskYn"]);
+			Assert.AreEqual(new Workflow().GetDefaultWorkflow(projectId), types[0]["WorkflowId"]);
+			StringAssert.Contains("value=\"Flaw\"", html);
+		}
+
+		/// <summary>W20: a status, a priority with its colour (a wrong colour refused) and a severity are added on their panels</summary>
+		[Test]
+		public void _14_AdministrationAddsStatusesPrioritiesAndSeverities()
+		{
+			int projectId = NewProject("Web Jobs Lookups");
+			Incident incident = new Incident();
+			OpenProjectAdministration(projectId, "pnlEditIncidentStatuses");
+			Submit(lastHtml, "txtNewIncidentStatus", "Parked", "chkNewIncidentStatusOpen", null, "btnAddIncidentStatus.x", "1", "btnAddIncidentStatus.y", "1");
+			Assert.AreEqual("N", incident.RetrieveIncidentStatuses(projectId, false).IncidentStatus.Select("Name = 'Parked'")[0]["OpenStatusYn"]);
+
+			string html = OpenPage("Administration.aspx?administrationPanel=pnlEditIncidentPriorities");
+			html = Submit(html, "txtNewIncidentPriority", "Urgent", "txtNewIncidentPriorityColor", "red", "btnAddIncidentPriority.x", "1", "btnAddIncidentPriority.y", "1");
+			StringAssert.Contains("You need to enter a color as six hexadecimal digits", html);
+			Submit(html, "txtNewIncidentPriority", "Urgent", "txtNewIncidentPriorityColor", "ff0000", "btnAddIncidentPriority.x", "1", "btnAddIncidentPriority.y", "1");
+			Assert.AreEqual("ff0000", incident.RetrieveIncidentPriorities(projectId, false).IncidentPriority.Select("Name = 'Urgent'")[0]["Color"]);
+
+			html = OpenPage("Administration.aspx?administrationPanel=pnlEditIncidentSeverities");
+			Submit(html, "txtNewIncidentSeverity", "Cosmetic", "txtNewIncidentSeverityColor", "cccccc", "btnAddIncidentSeverity.x", "1", "btnAddIncidentSeverity.y", "1");
+			Assert.AreEqual(1, incident.RetrieveIncidentSeverities(projectId, true).IncidentSeverity.Select("Name = 'Cosmetic' AND Color = 'cccccc'").Length);
+		}
+
+		/// <summary>W20: an incident list property is given a name, and its list a value, on their panels</summary>
+		[Test]
+		public void _15_AdministrationNamesCustomPropertiesAndListValues()
+		{
+			int projectId = NewProject("Web Jobs Properties");
+			OpenProjectAdministration(projectId, "pnlEditCustomProperties");
+			string html = Submit(lastHtml, "__EVENTTARGET", "ddlArtifactType", "ddlArtifactType", ((int)ArtifactType.Incident).ToString());
+			Submit(html, RowField(html, "LIST_01", "txtAlias"), "Platform", "btnSaveCustomProperties.x", "1", "btnSaveCustomProperties.y", "1");
+			CustomProperty customProperty = new CustomProperty();
+			CustomPropertyData properties = customProperty.RetrieveProjectCustomProperties(projectId, ArtifactType.Incident, false);
+			Assert.AreEqual("Platform", Column(properties.ProjectCustomProperty, "Alias"));
+
+			html = OpenPage("Administration.aspx?administrationPanel=pnlEditPropertyLists");
+			html = Submit(html, "__EVENTTARGET", "ddlListArtifactType", "ddlListArtifactType", ((int)ArtifactType.Incident).ToString());
+			html = Submit(html, "__EVENTTARGET", "ddlCustomProperty", "ddlCustomProperty", properties.ProjectCustomProperty[0].CustomPropertyId.ToString());
+			Submit(html, "txtNewPropertyValue", "Linux", "btnAddPropertyValue.x", "1", "btnAddPropertyValue.y", "1");
+			CustomPropertyData values = customProperty.RetrieveValuesByCustomPropertyId(projectId, properties.ProjectCustomProperty[0].CustomPropertyId, ArtifactType.Incident);
+			Assert.AreEqual("Linux", Column(values.CustomPropertyValue, "Name"));
+		}
+
+		/// <summary>W20: a workflow is copied; a transition is added and given an execute role; a field is made required for a status</summary>
+		[Test]
+		public void _16_AdministrationEditsWorkflows()
+		{
+			int projectId = NewProject("Web Jobs Workflows");
+			Workflow workflow = new Workflow();
+			int workflowId = workflow.GetDefaultWorkflow(projectId);
+			OpenProjectAdministration(projectId, "pnlEditIncidentWorkflows");
+			Submit(lastHtml, "__EVENTTARGET", "grdWorkflows$ctl01$btnCopy");
+			Assert.AreEqual("Default Workflow,Copy of Default Workflow", Column(workflow.Retrieve(projectId, false).Workflow, "Name"));
+
+			IncidentData statuses = new Incident().RetrieveIncidentStatuses(projectId, false);
+			string newId = statuses.IncidentStatus.Select("Name = 'New'")[0]["IncidentStatusId"].ToString();
+			string closedId = statuses.IncidentStatus.Select("Name = 'Closed'")[0]["IncidentStatusId"].ToString();
+			string html = OpenPage("Administration.aspx?administrationPanel=pnlEditIncidentWorkflows&workflowId=" + workflowId);
+			Submit(html, "ddlInputStatus", newId, "ddlOutputStatus", closedId, "txtNewTransition", "Close At Once", "btnAddTransition.x", "1", "btnAddTransition.y", "1");
+			WorkflowData transition = workflow.RetrieveTransitionByStatus(workflowId, Int32.Parse(newId), Int32.Parse(closedId));
+			Assert.AreEqual("Close At Once", Column(transition.WorkflowTransition, "Name"));
+			html = OpenPage("Administration.aspx?administrationPanel=pnlEditIncidentWorkflows&workflowId=" + workflowId + "&workflowTransitionId=" + transition.WorkflowTransition[0].WorkflowTransitionId);
+			Submit(html, "ddlExecuteRole", Project.ProjectRoleObserver.ToString(), "btnAddExecuteRole.x", "1", "btnAddExecuteRole.y", "1");
+			Assert.AreEqual("Observer", Column(workflow.RetrieveTransitionRoles(transition.WorkflowTransition[0].WorkflowTransitionId, Workflow.WorkflowTransitionRoleType.Execute).WorkflowTransitionRole, "ProjectRoleName"));
+
+			html = OpenPage("Administration.aspx?administrationPanel=pnlEditIncidentWorkflows&workflowId=" + workflowId + "&incidentStatusId=" + newId);
+			Submit(html, RowField(html, "Resolution", "chkRequired"), "on", "btnSaveFieldStates.x", "1", "btnSaveFieldStates.y", "1");
+			workflow.LoadWorkflowFieldState(workflowId, Int32.Parse(newId));
+			Assert.IsTrue(workflow.IsFieldRequired("Resolution"));
+		}
+
+		/// <summary>Logs in as the administrator, chooses the project in the navigation's project list and opens a panel</summary>
+		private void OpenProjectAdministration(int projectId, string panel)
+		{
+			OpenAdministration("pnlViewEditUsers");
+			Submit(lastHtml, "__EVENTTARGET", "tstGlobalNavigation$ddlChooseProject", "tstGlobalNavigation$ddlChooseProject", projectId.ToString());
+			lastHtml = OpenPage("Administration.aspx?administrationPanel=" + panel);
 		}
 
 		/// <summary>Logs in (the administrator unless told) and opens a panel of the administration page in a session that stays</summary>
@@ -308,19 +401,46 @@ namespace Branonor.ElsaLix.TestSuite
 			return url.AbsolutePath == "/ForceSession.aspx" ? Submit(html, "__EVENTTARGET", "btnContinue") : html;
 		}
 
-		/// <summary>Posts the form of the page last opened: its hidden fields and the given name/value pairs</summary>
+		/// <summary>Posts the form of the page last opened as a browser does (its hidden and text fields, ticked check boxes
+		/// and chosen options) with the given name/value pairs over them; a null value leaves a field out (an unticked box)</summary>
 		private string Submit(string html, params string[] fields)
 		{
 			Dictionary<string, string> values = new Dictionary<string, string>();
-			foreach (Match hidden in Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+			foreach (Match input in Regex.Matches(html, "<input [^>]*>"))
 			{
-				values[hidden.Groups[1].Value] = HttpUtility.HtmlDecode(hidden.Groups[2].Value);
+				string type = Attribute(input.Value, "type"), name = Attribute(input.Value, "name");
+				if (name != null && (type == "hidden" || type == "text" || (type == "checkbox" && input.Value.Contains("checked=\"checked\""))))
+				{
+					values[name] = (type == "checkbox") ? "on" : Attribute(input.Value, "value") ?? "";
+				}
+			}
+			foreach (Match select in Regex.Matches(html, "<select name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+			{
+				Match option = Regex.Match(select.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+				values[HttpUtility.HtmlDecode(select.Groups[1].Value)] = HttpUtility.HtmlDecode((option.Success ? option : Regex.Match(select.Groups[2].Value, "<option value=\"([^\"]*)\"")).Groups[1].Value);
 			}
 			for (int i = 0; i < fields.Length; i += 2)
 			{
-				values[fields[i]] = fields[i + 1];
+				values.Remove(fields[i]);
+				if (fields[i + 1] != null)
+				{
+					values[fields[i]] = fields[i + 1];
+				}
 			}
 			return Open(url.PathAndQuery, string.Join("&", values.Select(v => HttpUtility.UrlEncode(v.Key) + "=" + HttpUtility.UrlEncode(v.Value))));
+		}
+
+		/// <summary>The value of an attribute of an element's tag, or null</summary>
+		private static string Attribute(string tag, string name)
+		{
+			Match value = Regex.Match(tag, " " + name + "=\"([^\"]*)\"");
+			return value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : null;
+		}
+
+		/// <summary>The name of the input in a grid row that shows the given text, with the given id, e.g. grdX$ctl03$txtName</summary>
+		private static string RowField(string html, string text, string id)
+		{
+			return Regex.Match(html, "(?:<td>" + Regex.Escape(text) + "</td>|value=\"" + Regex.Escape(text) + "\")(?:(?!</tr>).)*?name=\"([^\"]*\\$" + id + ")\"", RegexOptions.Singleline).Groups[1].Value;
 		}
 
 		/// <summary>Requests a page (POST when a form is given), follows redirects, returns the last response's text</summary>

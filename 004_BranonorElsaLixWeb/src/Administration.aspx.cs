@@ -1125,8 +1125,13 @@ namespace Branonor.ElsaLix.Web
 				{
 					new Workflow().InsertTransitionRole(this.workflowTransitionId, Int32.Parse(ddlRole.SelectedValue), roleType);
 				}
-				catch (System.Data.OleDb.OleDbException)
+				catch (System.Data.OleDb.OleDbException exception)
 				{
+					//Only the duplicate row is the user's to put right
+					if (exception.ErrorCode != -2147217873)
+					{
+						throw;
+					}
 					this.lblMessage.Text = "That role is already on the transition!";
 				}
 			}

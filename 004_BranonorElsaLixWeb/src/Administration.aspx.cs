@@ -241,10 +241,11 @@ namespace Branonor.ElsaLix.Web
 			//The project-level panels work on the project in session
 			bool sitePanel = (this.administrationPanel == ADMINISTRATION_PANEL_VIEW_EDIT_PROJECTS || this.administrationPanel == ADMINISTRATION_PANEL_VIEW_EDIT_USERS
 				|| this.administrationPanel == ADMINISTRATION_PANEL_ACTIVE_USERS || this.administrationPanel == ADMINISTRATION_PANEL_LICENSE_DETAILS);
-			if (!sitePanel && this.projectId == -1 && this.FindControl(this.administrationPanel) != null)
+			Control panel = this.FindControl(this.administrationPanel);
+			if (!sitePanel && this.projectId == -1 && panel != null)
 			{
 				this.lblMessage.Text = "Please choose a project from the Project list at the top of the page first.";
-				this.FindControl(this.administrationPanel).Visible = false;
+				panel.Visible = false;
 			}
 			else if (!IsPostBack)
 			{

@@ -79,7 +79,7 @@ namespace Branonor.ElsaLix.Business
 			//Determine where the attachment is stored
 			string attachmentFolder = Branonor.ElsaLix.Common.Configuration.GetAttachmentFolderSetting();
 			//Add the filename
-			string filename = attachmentFolder + @"\" + attachmentId.ToString() + ".dat";
+			string filename = (attachmentFolder == "" ? "" : attachmentFolder + @"\") + attachmentId.ToString() + ".dat";
 
 			//Now open the file for reading
 			System.IO.FileStream fileStream = System.IO.File.OpenRead(filename);
@@ -128,7 +128,7 @@ namespace Branonor.ElsaLix.Business
 				//Determine where the attachment is stored so that we can delete it
 				string attachmentFolder = Branonor.ElsaLix.Common.Configuration.GetAttachmentFolderSetting();
 				//Add the filename
-				string filename = attachmentFolder + @"\" + attachmentId.ToString() + ".dat";
+				string filename = (attachmentFolder == "" ? "" : attachmentFolder + @"\") + attachmentId.ToString() + ".dat";
 
 				//Delete the physical file
 				System.IO.File.Delete(filename);

@@ -977,10 +977,16 @@ namespace Branonor.ElsaLix.Business
 
             Logger.LogDataCommandEvent(deleteCommand);
             // This opens and closes the connection by hand because it runs the command directly
-            // rather than through the adapter. If ExecuteNonQuery throws, Close is skipped.
+            // rather than through the adapter. The connection is closed even if ExecuteNonQuery throws.
             tstDbConnection.Open();
-            deleteCommand.ExecuteNonQuery();
-            tstDbConnection.Close();
+            try
+            {
+                deleteCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                tstDbConnection.Close();
+            }
             Logger.LogExitingEvent(CLASS_NAME + "Delete");
         }
         /// <summary>Adds the relevant OuterMapping and InnerMapping elements to the
@@ -1037,11 +1043,18 @@ namespace Branonor.ElsaLix.Business
             Logger.LogTraceEvent(CLASS_NAME + "ExecuteNonQuery", sqlCommand);
 
             // The command runs as-is with no parameters, so the caller must escape any embedded
-            // values, for example with SqlEncode. The connection stays open if the statement
+            // values, for example with SqlEncode. The connection is closed even if the statement
             // throws.
-            command.Connection.Open();
-            command.ExecuteNonQuery();
-            command.Connection.Close();
+            try
+            {
+                command.Connection.Open();
+                command.ExecuteNonQuery();
+            }
+            finally
+            {
+                command.Connection.Close();
+                command.Dispose();
+            }
 
             Logger.LogExitingEvent(CLASS_NAME + "ExecuteNonQuery");
         }

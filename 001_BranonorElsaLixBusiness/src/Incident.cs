@@ -141,7 +141,7 @@ ORDER BY INC.PRIORITY_ID, ITP.NAME");
 
 			try
 			{
-				// -1 means all releases. Any other value, including 0, is compared with
+				// -1 means all releases and 0 means no release. Any other value is compared with
 				// DETECTED_RELEASE_ID.
 				if (releaseId == -1)
 				{
@@ -150,7 +150,7 @@ ORDER BY INC.PRIORITY_ID, ITP.NAME");
 				}
 				else
 				{
-					incidentDataSet = this.Retrieve("INC.PROJECT_ID = " + projectId + " AND INC.DETECTED_RELEASE_ID = " + releaseId + " AND IST.OPEN_STATUS_YN = 'Y' AND ITP.ISSUE_YN = 'Y' ORDER BY PRI.NAME", incidentCount);
+					incidentDataSet = this.Retrieve("INC.PROJECT_ID = " + projectId + (releaseId == 0 ? " AND INC.DETECTED_RELEASE_ID IS NULL" : " AND INC.DETECTED_RELEASE_ID = " + releaseId) + " AND IST.OPEN_STATUS_YN = 'Y' AND ITP.ISSUE_YN = 'Y' ORDER BY PRI.NAME", incidentCount);
 				}
 			}
 			catch (Exception exception)
@@ -182,7 +182,7 @@ ORDER BY INC.PRIORITY_ID, ITP.NAME");
 
 			try
 			{
-				// -1 means all releases. Any other value, including 0, is compared with
+				// -1 means all releases and 0 means no release. Any other value is compared with
 				// DETECTED_RELEASE_ID.
 				if (releaseId == -1)
 				{
@@ -190,7 +190,7 @@ ORDER BY INC.PRIORITY_ID, ITP.NAME");
 				}
 				else
 				{
-					incidentDataSet = this.Retrieve("INC.PROJECT_ID = " + projectId + " AND INC.DETECTED_RELEASE_ID = " + releaseId + " AND IST.OPEN_STATUS_YN = 'Y' AND ITP.RISK_YN = 'Y' ORDER BY PRI.NAME", incidentCount);
+					incidentDataSet = this.Retrieve("INC.PROJECT_ID = " + projectId + (releaseId == 0 ? " AND INC.DETECTED_RELEASE_ID IS NULL" : " AND INC.DETECTED_RELEASE_ID = " + releaseId) + " AND IST.OPEN_STATUS_YN = 'Y' AND ITP.RISK_YN = 'Y' ORDER BY PRI.NAME", incidentCount);
 				}
 			}
 			catch (Exception exception)

@@ -940,11 +940,23 @@ ORDER BY PRJ.NAME ASC";
 				UpdateAdditionalConstraints = "AND USER_ID <> " + 1;	//Not the default System Admin user!
 
 				//Execute the statement
-				Update(projectDataSet, "ProjectUser");
+				try
+				{
+					Update(projectDataSet, "ProjectUser");
+				}
+				catch(DBConcurrencyException exception)
+				{
+					exception = exception;	//To prevent exception when project member does not exist
+				}
 			}
 			catch(DBConcurrencyException exception)
 			{
-				exception = exception;	//To prevent exception when project member does not exist
+				//Log the exception
+				Logger.LogErrorEvent(CLASS_NAME + "Update", exception);
+				Logger.Flush();
+
+				//Pass the exception through
+				throw exception;
 			}
 			catch(Exception exception)
 			{

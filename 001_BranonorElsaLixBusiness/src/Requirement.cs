@@ -795,7 +795,7 @@ namespace Branonor.ElsaLix.Business
 				//Execute the command
 				this.selectCommand.CommandText = "SELECT" +
 					"\tREQ.REQUIREMENT_ID AS RequirementId, MIN(REQ.NAME) AS Name, MIN(REQ.INDENT_LEVEL) AS IndentLevel, MIN(REQ.SUMMARY_YN) AS SummaryYn, " +
-					"COUNT(INC1.INCIDENT_ID) AS IncidentTotalCount, COUNT(INC2.INCIDENT_ID) AS IncidentOpenCount " +
+					"COUNT(DISTINCT INC1.INCIDENT_ID) AS IncidentTotalCount, COUNT(DISTINCT INC2.INCIDENT_ID) AS IncidentOpenCount " +
 					"FROM\tTST_REQUIREMENT REQ LEFT JOIN TST_REQUIREMENT_TEST_CASE RTC ON" +
 					"\t\tREQ.REQUIREMENT_ID = RTC.REQUIREMENT_ID LEFT JOIN TST_TEST_RUN TRN ON" +
 					"\t\tRTC.TEST_CASE_ID = TRN.TEST_CASE_ID LEFT JOIN TST_TEST_RUN_STEP TRS ON" +
@@ -1097,7 +1097,7 @@ namespace Branonor.ElsaLix.Business
 				if (existingRequirementId == -1)
 				{
 					//Get the indent level of the last requirement (retrieve all and get the top one since we don't have any order retrieve functions)
-					RequirementData requirementData = Retrieve(userId, projectId, "VISIBLE_YN = 'Y' ORDER BY INDENT_LEVEL DESC", 1);
+					RequirementData requirementData = Retrieve(userId, projectId, "ISNULL(RQU.VISIBLE_YN, 'Y') = 'Y' ORDER BY INDENT_LEVEL DESC", 1);
 					if (requirementData.Requirement.Count > 0)
 					{
 						indentLevel = requirementData.Requirement[0].IndentLevel;
@@ -1661,7 +1661,7 @@ namespace Branonor.ElsaLix.Business
 				{
 					// With no destination, the target is the slot after the last visible row in
 					// indent order. This may be nested if the last row is nested.
-					destRequirementData = this.Retrieve(userId, projectId, "VISIBLE_YN = 'Y' ORDER BY INDENT_LEVEL DESC", 1);
+					destRequirementData = this.Retrieve(userId, projectId, "ISNULL(RQU.VISIBLE_YN, 'Y') = 'Y' ORDER BY INDENT_LEVEL DESC", 1);
 					destIndentLevel = destRequirementData.Requirement[0].IndentLevel;
 					destIndentLevel = Requirement.IncrementIndentLevel(destIndentLevel);
 				}
@@ -1897,9 +1897,9 @@ namespace Branonor.ElsaLix.Business
 					if (requirementData.Requirement[0].ExpandedYn == "Y")
 					{
 						RequirementData childData = this.RetrieveChildren(userId, projectId, indentLevel, false);
-						foreach (RequirementData.RequirementRow requirementRow in childData.Requirement.Rows)
+						for (int i = childData.Requirement.Count - 1; i >= 0; i--)
 						{
-							this.Outdent(userId, projectId, requirementRow.RequirementId);
+							this.Outdent(userId, projectId, childData.Requirement[i].RequirementId);
 						}
 					}
 					else

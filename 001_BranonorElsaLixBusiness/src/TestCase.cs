@@ -638,7 +638,9 @@ namespace Branonor.ElsaLix.Business
                         "EXE.EXECUTION_STATUS_ID AS ExecutionStatusId, MIN(EXE.NAME) AS ExecutionStatusName, COUNT(TST2.TEST_CASE_ID) AS StatusCount" + "\t" +
                         "FROM" + "\t" + "TST_EXECUTION_STATUS EXE LEFT JOIN " + "\t\t" +
                         "(SELECT TST1.TEST_CASE_ID, ISNULL(TRN.EXECUTION_STATUS_ID, " + ExecutionStatusNotRun.ToString() + ") AS EXECUTION_STATUS_ID FROM " +
-                        "(SELECT * FROM TST_TEST_RUN WHERE RELEASE_ID = " + releaseId.ToString() + ") TRN RIGHT JOIN TST_TEST_CASE TST1 " +
+                        "(SELECT RUN1.TEST_CASE_ID, RUN1.EXECUTION_STATUS_ID FROM TST_TEST_RUN RUN1 INNER JOIN (SELECT TEST_CASE_ID, MAX(END_DATE) AS END_DATE FROM TST_TEST_RUN WHERE RELEASE_ID = " + releaseId.ToString() + " GROUP BY TEST_CASE_ID) RUN2 " +
+                        "ON RUN1.TEST_CASE_ID = RUN2.TEST_CASE_ID AND RUN1.END_DATE = RUN2.END_DATE " +
+                        "WHERE RUN1.RELEASE_ID = " + releaseId.ToString() + ") TRN RIGHT JOIN TST_TEST_CASE TST1 " +
                         "ON TRN.TEST_CASE_ID = TST1.TEST_CASE_ID " +
                         "INNER JOIN TST_RELEASE_TEST_CASE RTC ON RTC.TEST_CASE_ID = TST1.TEST_CASE_ID " +
                         "WHERE TST1.PROJECT_ID = " + projectId.ToString() + " " +
@@ -2853,6 +2855,7 @@ namespace Branonor.ElsaLix.Business
 
 			//Keep a copy of the changes for the per-user navigation data
 			TestCaseData userDataSet = (TestCaseData)testCaseDataSet.Copy();
+			bool positionSaved = false;
 
 			try
 			{
@@ -2862,6 +2865,7 @@ namespace Branonor.ElsaLix.Business
 				this.PropertyItems.Add(new DataAccessProperty("FolderYn", DataAccessProperty.DataAccessPropertyType.UpdateData));
 				this.PropertyItems.Add(new DataAccessProperty("TestCaseId", DataAccessProperty.DataAccessPropertyType.UpdateKey));
 				this.Update(testCaseDataSet, "TestCase");
+				positionSaved = true;
 
 				//Update the user's navigation data
 				this.Clear();
@@ -2873,19 +2877,30 @@ namespace Branonor.ElsaLix.Business
 				this.PropertyItems.Add(new DataAccessProperty("TestCaseId", DataAccessProperty.DataAccessPropertyType.UpdateKey));
 				this.Update(userDataSet, "TestCase");
 			}
-			catch (DBConcurrencyException)
+			catch (DBConcurrencyException concurrencyException)
 			{
-				//No navigation record exists yet for this user, so insert one instead
+				//A conflict on the hierarchy update is a genuine concurrency failure
+				if (!positionSaved)
+				{
+					Logger.LogErrorEvent(CLASS_NAME + "UpdatePositionalData", concurrencyException);
+					Logger.Flush();
+					throw;
+				}
+				//Some navigation records do not exist yet for this user, so insert those instead
 				Logger.LogTraceEvent(CLASS_NAME + "UpdatePositionalData", "Need to insert new user navigation metadata");
 				// A DataAdapter raises DBConcurrencyException when an update touches no row. Here
-				// that means this user has no navigation row yet, so the same copy is written
-				// again through an INSERT.
+				// that means this user lacks a navigation row, so the rows not yet saved are
+				// written again, inserting those that are missing and updating the rest.
 				this.Clear();
-				this.UpdateCustomCommand = "INSERT INTO TST_TEST_CASE_USER (TEST_CASE_ID, USER_ID, EXPANDED_YN, VISIBLE_YN) VALUES (?, " + userId.ToString() + ", ?, ?)";
-				// TestCaseId comes first to match VALUES (?, user, ?, ?).
+				this.UpdateCustomCommand = "IF NOT EXISTS (SELECT * FROM TST_TEST_CASE_USER WHERE TEST_CASE_ID = ? AND USER_ID = " + userId.ToString() + ") INSERT INTO TST_TEST_CASE_USER (TEST_CASE_ID, USER_ID, EXPANDED_YN, VISIBLE_YN) VALUES (?, " + userId.ToString() + ", ?, ?) ELSE UPDATE TST_TEST_CASE_USER SET EXPANDED_YN = ?, VISIBLE_YN = ? WHERE TEST_CASE_ID = ? AND USER_ID = " + userId.ToString();
+				// The items follow the order of the ? marks, with the key last.
+				this.PropertyItems.Add(new DataAccessProperty("TestCaseId", DataAccessProperty.DataAccessPropertyType.UpdateData));
 				this.PropertyItems.Add(new DataAccessProperty("TestCaseId", DataAccessProperty.DataAccessPropertyType.UpdateData));
 				this.PropertyItems.Add(new DataAccessProperty("ExpandedYn", DataAccessProperty.DataAccessPropertyType.UpdateData));
 				this.PropertyItems.Add(new DataAccessProperty("VisibleYn", DataAccessProperty.DataAccessPropertyType.UpdateData));
+				this.PropertyItems.Add(new DataAccessProperty("ExpandedYn", DataAccessProperty.DataAccessPropertyType.UpdateData));
+				this.PropertyItems.Add(new DataAccessProperty("VisibleYn", DataAccessProperty.DataAccessPropertyType.UpdateData));
+				this.PropertyItems.Add(new DataAccessProperty("TestCaseId", DataAccessProperty.DataAccessPropertyType.UpdateKey));
 				this.Update(userDataSet, "TestCase");
 			}
 			catch (Exception exception)

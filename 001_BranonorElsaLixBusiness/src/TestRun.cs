@@ -903,7 +903,7 @@ namespace Branonor.ElsaLix.Business
                                 -1,
                                 testRunStepRow.TestRunStepId,
                                 linkedIncidentRow.Name,
-                                Truncate(testRunStepRow.Description, 990) + " - " + Truncate(expectedResult, 990) + " - " + testRunStepRow.ActualResult,
+                                Truncate(testRunStepRow.Description, 990) + " - " + Truncate(expectedResult, 990) + " - " + (testRunStepRow.IsActualResultNull() ? "" : testRunStepRow.ActualResult),
                                 "",
                                 releaseId,
                                 -1, //We don't record this data for tests
@@ -999,7 +999,7 @@ namespace Branonor.ElsaLix.Business
 
                 selectCommand.CommandText =
                     "SELECT " +
-                    "	TOP 5 ExecutionDate, " +
+                    "	TOP " + numberOfRows + " ExecutionDate, " +
                     "	COUNT(TEST_RUN_ID) AS ExecutionCount " +
                     "FROM " +
                     "	(SELECT CAST(FLOOR(CAST(END_DATE AS FLOAT))AS DATETIME) AS ExecutionDate, TEST_RUN_ID, TEST_CASE_ID, RELEASE_ID FROM TST_TEST_RUN) AS TRN " +

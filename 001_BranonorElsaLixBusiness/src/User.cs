@@ -50,14 +50,13 @@ namespace Branonor.ElsaLix.Business
 			UserData userDataSet = this.RetrieveById(userId);
 			string emailAddress = userDataSet.User[0].EmailAddress;
 
-			//First create a random password with a random 3 digit number of the end
-			byte[] randomBytes = new byte[4];
+			//First create a random password from cryptographically random bytes
+			byte[] randomBytes = new byte[12];
 			using (RandomNumberGenerator randomGenerator = RandomNumberGenerator.Create())
 			{
 				randomGenerator.GetBytes(randomBytes);
 			}
-			int randomNumber = (int)(BitConverter.ToUInt32(randomBytes, 0) % 1000);
-			string newPassword = userDataSet.User[0].UserName + randomNumber.ToString();		//password = username + random 3 digit number
+			string newPassword = Convert.ToBase64String(randomBytes);		//password = random string
 		
 			//Change the password to the random string
 			this.ChangePassword(userId, newPassword);

@@ -121,7 +121,7 @@ namespace Branonor.ElsaLix.TestSuite
 			string mail = CatchMail(() => html = Submit(html, "txtUsername", "web.jobs.reset", "btnReset.x", "1", "btnReset.y", "1"));
 			StringAssert.Contains("The password has been sent to your email address!", html);
 			StringAssert.Contains("RCPT TO: <web.jobs.reset@example.com>", mail);
-			Match password = Regex.Match(mail, @"reset to:\s+(web\.jobs\.reset\d{1,3})\s");
+			Match password = Regex.Match(mail, @"reset to:\s+(\S{16})\s");
 			Assert.IsTrue(password.Success, mail);
 			LogIn("web.jobs.reset", password.Groups[1].Value);
 			Assert.IsTrue(LoggedIn);

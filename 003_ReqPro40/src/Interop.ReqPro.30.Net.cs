@@ -38,6 +38,9 @@ namespace ReqPro40 {
         public void remove_Action(__Application_ActionEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
+                if (m_aEventSinkHelpers == null) {
+                    return;
+                }
                 System.Int32 numEventSinkHelpers = m_aEventSinkHelpers.Count;
                 for (System.Int32 index = 0; index < numEventSinkHelpers; index++) {
                     __Application_SinkHelper eventSinkHelper = (__Application_SinkHelper)m_aEventSinkHelpers[index];

@@ -684,12 +684,12 @@ namespace ReqPro40
 		}
 
 		/// <summary>
-		/// This placeholder also reserves 3 slots. It keeps SuspectDateTime through PackageKey and
+		/// This placeholder reserves 4 slots. It keeps SuspectDateTime through PackageKey and
 		/// the members after it at their native offsets, so it must stay between PackageKey and
 		/// DeleteDocBasedRequirement.
 		/// </summary>
 		[SpecialName]
-		void _VtblGap87_3();
+		void _VtblGap87_4();
 
 		/// <summary>
 		/// This takes the same parameters and defaults as DeleteRequirementHierarchy, in the same

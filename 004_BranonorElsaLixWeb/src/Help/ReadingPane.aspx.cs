@@ -63,7 +63,7 @@ namespace Branonor.ElsaLix.Web.Help
 				
 
 				//Read back the transformed document from the cache
-				MemoryStream stream = (MemoryStream)helpDocumentStreams[helpUrl];
+				MemoryStream stream = new MemoryStream(((MemoryStream)helpDocumentStreams[helpUrl]).ToArray(), false);
 				stream.Position = 0;
 				StreamReader sr = new StreamReader(stream);
 

@@ -1185,6 +1185,9 @@ namespace Branonor.ElsaLix.Web
                 this.btnPrevious.Enabled = true;
                 this.ddlIncidentStatus.Enabled = true;
                 this.radViewHistory.Enabled = true;
+                this.radViewAttachments.Enabled = true;
+                this.radViewDescription.Enabled = true;
+                this.radViewCustomProperties.Enabled = true;
                 //Attachments have to be reditialized
 				if (this.radViewAttachments.Checked)
 				{

@@ -573,6 +573,7 @@ namespace Branonor.ElsaLix.Web
 			incidentStatusDataSet = incident.RetrieveIncidentStatuses(projectId, true);
 			incidentTypeDataSet = incident.RetrieveIncidentTypes(projectId, true);
 			incidentPriorityDataSet = incident.RetrieveIncidentPriorities(projectId, true);
+			incidentSeverityDataSet = incident.RetrieveIncidentSeverities(projectId, true);
 			userDataSet = incident.RetrieveUsers(projectId);
 			paginationOptionsList = incident.RetrievePaginationOptions();
 

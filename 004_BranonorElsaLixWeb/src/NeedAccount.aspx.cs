@@ -97,6 +97,8 @@ namespace Branonor.ElsaLix.Web
 		/// <param name="e">Standard ASP.NET</param>
 		private void btnSubmit_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
+			if (!this.IsValid)
+				return;
 			// Any exception from the request, a failed e-mail included, is caught here and shown
 			// as a generic message. Nothing propagates from this handler.
 			try

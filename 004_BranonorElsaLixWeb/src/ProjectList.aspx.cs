@@ -177,10 +177,20 @@ namespace Branonor.ElsaLix.Web
             Incident incident = new Incident();
 
             incidentsDataSet = incident.RetrieveOpenByOwnerId(userId);
-            // The project is found by row position in a freshly fetched open-incident list; if the
-            // list changed since the page was shown, the index can point to a different incident
-            // than the one in incidentId, or be out of range.
-            int projectId = incidentsDataSet.Incident[e.Item.ItemIndex].ProjectId;
+            // The project is found by looking up incidentId in a freshly fetched open-incident
+            // list; if the incident is no longer open, the list page is shown again.
+            int projectId = -1;
+            for (int i = 0; i < incidentsDataSet.Incident.Count; i++)
+            {
+                if (incidentsDataSet.Incident[i].IncidentId == incidentId)
+                {
+                    projectId = incidentsDataSet.Incident[i].ProjectId;
+                }
+            }
+            if (projectId == -1)
+            {
+                Response.Redirect("ProjectList.aspx", true);
+            }
 
             //Now get the project details
             Project project = new Project();

@@ -157,6 +157,7 @@ namespace Branonor.ElsaLix.Web
             {
                 //Disable modify buttons
                 btnDelete.Enabled = false;
+                btnDelete2.Enabled = false;
             }
             Logger.LogExitingEvent(CLASS_NAME + "Page_Load");
             Logger.Flush();

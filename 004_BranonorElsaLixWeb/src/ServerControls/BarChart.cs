@@ -404,6 +404,11 @@ namespace Branonor.ElsaLix.Web.ServerControls
 
 		public void Add(string theLabel, float theValue, string toolTip, Color barColor)
 		{
+			if(PersistentDataSource != null && PersistentDataSource != __barChartData)
+			{
+				__barChartData = PersistentDataSource;
+				barIndex = __barChartData.Count;
+			}
 			BarChartItem bci = new BarChartItem();
 			bci.Text = theLabel;
 			bci.Value = theValue;
@@ -930,6 +935,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 			// it does not, any values added earlier are kept.
 			barIndex = 0;
 			__barChartData.Clear();
+			PersistentDataSource = __barChartData;
 
 			// Calculate the maximum value and pecentage total
 			float maxValue = 0;

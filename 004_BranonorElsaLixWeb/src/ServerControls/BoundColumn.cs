@@ -376,6 +376,12 @@ namespace Branonor.ElsaLix.Web.ServerControls
 				// 2 + 0 + 7 shows "9". A total of zero or less leaves the footer text unchanged.
 				cell.Text = this.runningTotal.ToString();
 			}
+
+			//Start the next binding pass from zero once the footer has been bound.
+			if (container.ItemType == ListItemType.Footer)
+			{
+				this.runningTotal = 0;
+			}
 		}
 		#endregion
 	}

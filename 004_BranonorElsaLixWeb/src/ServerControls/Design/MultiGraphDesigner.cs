@@ -61,7 +61,7 @@ namespace Branonor.ElsaLix.Web.ServerControls.Design
 		{
 			base.PreFilterProperties(properties);
 			PropertyDescriptor descriptor = (PropertyDescriptor)properties["DataSource"];
-			if (descriptor == null)
+			if (descriptor != null)
 			{
 				descriptor = TypeDescriptor.CreateProperty(
 					this.GetType(),

@@ -726,8 +726,8 @@ namespace Branonor.ElsaLix.Web.ServerControls
 				{
 					for (int i = 0; i < DataSeriesItems.Count; i++)
 					{
-						if (dataItemMaxValue < (float)theItem.Values[i])
-							dataItemMaxValue = (float)theItem.Values[i];
+						if (dataItemMaxValue < GetGraphValue(theItem, i))
+							dataItemMaxValue = GetGraphValue(theItem, i);
 					}
 				}
 
@@ -737,7 +737,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 					graphTotalValue = 0;
 					for (int i = 0; i < DataSeriesItems.Count; i++)
 					{
-						graphTotalValue += ((float)(theItem.Values[i]));
+						graphTotalValue += GetGraphValue(theItem, i);
 					}
 					if (dataItemMaxValue < graphTotalValue)
 						dataItemMaxValue = graphTotalValue;

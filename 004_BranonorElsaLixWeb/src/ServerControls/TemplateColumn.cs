@@ -330,6 +330,12 @@ namespace Branonor.ElsaLix.Web.ServerControls
                 // footer text as it was.
                 cell.Text = this.runningTotal.ToString();
             }
+
+            //Start the next binding from zero once the footer has taken the total
+            if (container.ItemType == ListItemType.Footer)
+            {
+                this.runningTotal = 0;
+            }
         }
         #endregion
 

@@ -641,6 +641,12 @@ namespace Branonor.ElsaLix.Web.Services
             //Now retrieve the incident
             Incident incidentBusinessObject = new Incident();
             IncidentData incidentDataSet = incidentBusinessObject.RetrieveById(incidentId);
+            if (incidentDataSet.Incident.Count > 0 && incidentDataSet.Incident[0].ProjectId != projectId)
+            {
+                Logger.LogExitingEvent(CLASS_NAME + "RetrieveIncidentById");
+                Logger.Flush();
+                throw new SoapException("Not Authorized for this Incident", SoapException.ClientFaultCode, Context.Request.Url.AbsoluteUri);
+            }
 
             Logger.LogExitingEvent(CLASS_NAME + "RetrieveIncidentById");
             Logger.Flush();
@@ -742,7 +748,7 @@ namespace Branonor.ElsaLix.Web.Services
                 requirementDataSet.Requirement[0].Name = requirementName;
                 requirementDataSet.Requirement[0].ImportanceId = importanceId;
                 requirementDataSet.Requirement[0].ScopeLevelId = statusId;
-                requirementDataSet.Requirement[0].AuthorId = authorUserId;
+                requirementDataSet.Requirement[0].AuthorId = (authorUserId == -1) ? userId : authorUserId;
                 if (importanceId == -1)
                 {
                     requirementDataSet.Requirement[0].SetImportanceIdNull();
@@ -806,7 +812,7 @@ namespace Branonor.ElsaLix.Web.Services
                 }
                 testCaseDataSet.TestCase[0].Name = testCaseName;
                 testCaseDataSet.TestCase[0].OwnerId = ownerUserId;
-                testCaseDataSet.TestCase[0].AuthorId = authorUserId;
+                testCaseDataSet.TestCase[0].AuthorId = (authorUserId == -1) ? userId : authorUserId;
                 if (ownerUserId == -1)
                 {
                     testCaseDataSet.TestCase[0].SetOwnerIdNull();
@@ -988,7 +994,10 @@ namespace Branonor.ElsaLix.Web.Services
                     TestCaseData parentTestCaseDataSet = testCaseBusinessObject.RetrieveById(0, projectId, parentTestFolderId);
                     TestCaseData childrenTestCaseDataSet = testCaseBusinessObject.RetrieveChildren(0, projectId, parentTestCaseDataSet.TestCase[0].IndentLevel, false);
                     //We indent the folder to be placed as a child of the last item in the existing list
-                    parentTestFolderId = childrenTestCaseDataSet.TestCase[childrenTestCaseDataSet.TestCase.Count-1].TestCaseId;
+                    if (childrenTestCaseDataSet.TestCase.Count > 0)
+                    {
+                        parentTestFolderId = childrenTestCaseDataSet.TestCase[childrenTestCaseDataSet.TestCase.Count-1].TestCaseId;
+                    }
                 }
 
                 //Encode Required Properties
@@ -1066,7 +1075,10 @@ namespace Branonor.ElsaLix.Web.Services
                     TestCaseData parentTestCaseDataSet = testCaseBusinessObject.RetrieveById(0, projectId, parentTestFolderId);
                     TestCaseData childrenTestCaseDataSet = testCaseBusinessObject.RetrieveChildren(0, projectId, parentTestCaseDataSet.TestCase[0].IndentLevel, false);
                     //We indent the test case to be placed as a child of the last item in the existing list
-                    parentTestFolderId = childrenTestCaseDataSet.TestCase[childrenTestCaseDataSet.TestCase.Count-1].TestCaseId;
+                    if (childrenTestCaseDataSet.TestCase.Count > 0)
+                    {
+                        parentTestFolderId = childrenTestCaseDataSet.TestCase[childrenTestCaseDataSet.TestCase.Count-1].TestCaseId;
+                    }
                 }
 
                 //Encode Required Properties

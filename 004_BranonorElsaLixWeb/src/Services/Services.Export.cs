@@ -133,6 +133,15 @@ namespace Branonor.ElsaLix.Web.Services
 			Incident incidentObject = new Incident();
 			IncidentData dataSet = incidentObject.RetrieveById(incidentId);
 
+			//Make sure the incident belongs to the currently connected project
+			if (dataSet.Incident.Count > 0 && dataSet.Incident[0].ProjectId != projectId)
+			{
+				//Log and throw message
+				Logger.LogExitingEvent(CLASS_NAME + "RetrieveIncidentById");
+				Logger.Flush();
+				throw new SoapException("Incident Not In Connected Project", SoapException.ClientFaultCode, Context.Request.Url.AbsoluteUri);
+			}
+
 			//Returning to calling function because our return type is a typed dataset
 			Logger.LogExitingEvent(CLASS_NAME + "RetrieveIncidentById");
 			Logger.Flush();

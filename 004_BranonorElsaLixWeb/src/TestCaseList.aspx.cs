@@ -239,8 +239,11 @@ namespace Branonor.ElsaLix.Web
                     //See if this is a folder
                     if (myTestCaseDataSet.TestCase[0].FolderYn == "Y")
                     {
-                        //Always add it to the list
-                        MoveCopySourceList.Add(testCaseId, testCaseId);
+                        //Add it to the list unless it sits inside a folder already selected
+                        if (!HasSelectedParent(parentList, myTestCaseDataSet.TestCase[0].IndentLevel))
+                        {
+                            MoveCopySourceList.Add(testCaseId, testCaseId);
+                        }
                         // Only folder IndentLevels are recorded, because plain test cases cannot
                         // contain other items.
                         parentList.Add(myTestCaseDataSet.TestCase[0].IndentLevel);
@@ -388,8 +391,11 @@ namespace Branonor.ElsaLix.Web
                     //See if this is a folder
                     if (myTestCaseDataSet.TestCase[0].FolderYn == "Y")
                     {
-                        //Always add it to the list
-                        MoveCopySourceList.Add(testCaseId, testCaseId);
+                        //Add it to the list unless it sits inside a folder already selected
+                        if (!HasSelectedParent(parentList, myTestCaseDataSet.TestCase[0].IndentLevel))
+                        {
+                            MoveCopySourceList.Add(testCaseId, testCaseId);
+                        }
                         parentList.Add(myTestCaseDataSet.TestCase[0].IndentLevel);
                     }
                     else
@@ -985,6 +991,21 @@ namespace Branonor.ElsaLix.Web
             // Every rebind hides both confirmation panels, so the move or copy handlers must set
             // their panel visible after any LoadAndBindData call, not before.
             pnlCopyConfirm.Visible = false;
+        }
+
+        /// <summary>
+        /// Returns true if the indent level lies inside one of the selected folder indent levels
+        /// </summary>
+        private bool HasSelectedParent(ArrayList parentList, string indentLevel)
+        {
+            foreach (string parent in parentList)
+            {
+                if (indentLevel.StartsWith(parent, StringComparison.Ordinal))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
         #endregion
     }

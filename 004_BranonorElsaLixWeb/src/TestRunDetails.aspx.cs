@@ -196,7 +196,19 @@ namespace Branonor.ElsaLix.Web
 				if (settingsCollection != null && settingsCollection[ViewStateKey_TestRunStepId] != null)
 				{
 					int testRunStepId = (Int32)settingsCollection[ViewStateKey_TestRunStepId];
-					DisplayIncidentsList(testRunStepId);
+					//Only display the bookmarked step if it belongs to this test run
+					bool stepInTestRun = false;
+					for (int i = 0; i < testRunDataSet.TestRunStep.Count; i++)
+					{
+						if (testRunDataSet.TestRunStep[i].TestRunStepId == testRunStepId)
+						{
+							stepInTestRun = true;
+						}
+					}
+					if (stepInTestRun)
+					{
+						DisplayIncidentsList(testRunStepId);
+					}
 				}
 			}
 

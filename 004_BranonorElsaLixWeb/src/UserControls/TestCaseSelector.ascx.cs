@@ -293,6 +293,12 @@ namespace Branonor.ElsaLix.Web.UserControls
             //See if the current artifact is a requirement
             if (ArtifactTypeEnum == ArtifactType.Requirement)
             {
+                //Load the covered dataset if this request has not loaded it yet
+                if (coveredTestCasesDataSet == null)
+                {
+                    LoadAndBindData(false);
+                }
+
                 //Loop through each test case and get the coverage values
                 for (int i = 0; i < this.lstTestCoverage.Items.Count; i++)
                 {

@@ -135,7 +135,10 @@ namespace Branonor.ElsaLix.Web
 			userObject.Update(userDataSet);
 
 			//Force the user to log back in to ensure that settings/session values get refreshed properly
-			Session.Abandon();
+			if (! chkChangePassword.Checked)
+			{
+				Session.Abandon();
+			}
 
 			//Update the password - but only if checkbox is checked
 			if (chkChangePassword.Checked)
@@ -176,6 +179,7 @@ namespace Branonor.ElsaLix.Web
 					}
 
 					//Password changed, return to the home page
+					Session.Abandon();
 					Response.Redirect("Default.aspx");
 				}
 			}

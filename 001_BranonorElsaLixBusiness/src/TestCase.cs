@@ -1065,7 +1065,7 @@ namespace Branonor.ElsaLix.Business
 				{
 					//If we have a no existing testCase, then just need to retrieve the last one in the system and use this as 
 					//the seed for the indent level
-					TestCaseData lastTestCaseDataSet = this.Retrieve(userId, projectId, "VISIBLE_YN = 'Y' ORDER BY INDENT_LEVEL DESC", 1);
+					TestCaseData lastTestCaseDataSet = this.Retrieve(userId, projectId, "ISNULL(TSU.VISIBLE_YN, 'Y') = 'Y' ORDER BY INDENT_LEVEL DESC", 1);
 
 					//Check for no record
 					if (lastTestCaseDataSet.TestCase.Count <= 0)
@@ -1103,7 +1103,7 @@ namespace Branonor.ElsaLix.Business
 						if (indentLevel == "AAA")
 						{
 							//Top folder, so see if there's contents in the folder
-                            TestCaseData otherTestCaseDataSet = this.Retrieve(userId, projectId, "VISIBLE_YN = 'Y' AND LEN (TST.INDENT_LEVEL) = 3 ORDER BY INDENT_LEVEL DESC", 1);
+                            TestCaseData otherTestCaseDataSet = this.Retrieve(userId, projectId, "ISNULL(TSU.VISIBLE_YN, 'Y') = 'Y' AND LEN (TST.INDENT_LEVEL) = 3 ORDER BY INDENT_LEVEL DESC", 1);
 
 							//Check for no record
 							if (otherTestCaseDataSet.TestCase.Count <= 0)
@@ -1498,7 +1498,7 @@ namespace Branonor.ElsaLix.Business
 				{
 					//If we have a no existing testCase, then just need to retrieve the last one in the system and use this as 
 					//the seed for the indent level
-					TestCaseData lastTestCaseDataSet = this.Retrieve(userId, projectId, "VISIBLE_YN = 'Y' AND LEN(INDENT_LEVEL) = 3 ORDER BY INDENT_LEVEL DESC", 1);
+					TestCaseData lastTestCaseDataSet = this.Retrieve(userId, projectId, "ISNULL(TSU.VISIBLE_YN, 'Y') = 'Y' AND LEN(INDENT_LEVEL) = 3 ORDER BY INDENT_LEVEL DESC", 1);
 
 					//Check for no record
 					if (lastTestCaseDataSet.TestCase.Count <= 0)
@@ -2117,7 +2117,7 @@ namespace Branonor.ElsaLix.Business
 				if (destTestCaseId == -1)
 				{
 					//Retrieve the last visible test case in the project
-					TestCaseData lastTestCaseDataSet = this.Retrieve(userId, projectId, "VISIBLE_YN = 'Y' ORDER BY INDENT_LEVEL DESC", 1);
+					TestCaseData lastTestCaseDataSet = this.Retrieve(userId, projectId, "ISNULL(TSU.VISIBLE_YN, 'Y') = 'Y' ORDER BY INDENT_LEVEL DESC", 1);
 
 					//New indent-level will just be one index higher
 					newIndentLevel = lastTestCaseDataSet.TestCase[0].IndentLevel;

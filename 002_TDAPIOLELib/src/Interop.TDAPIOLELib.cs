@@ -33,8 +33,8 @@ namespace TDAPIOLELib {
 		}
 		public void remove_OnMessage(TDAPIOLELib._DIProgressEvents_OnMessageEventHandler h) {
 			lock(this) {
-				// Needs at least one add since the last full release, because the list is null
-				// otherwise.
+				// The list is null before the first add and after the last remove.
+				if(m_aEventSinkHelpers==null) return;
 				int nCnt=m_aEventSinkHelpers.Count;
 				for(int index=0;index<nCnt;index++) {
 					TDAPIOLELib._DIProgressEvents_SinkHelper tmp_SinkHelper=(TDAPIOLELib._DIProgressEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -72,6 +72,7 @@ namespace TDAPIOLELib {
 		}
 		public void remove_OnServerProgress(TDAPIOLELib._DIProgressEvents_OnServerProgressEventHandler h) {
 			lock(this) {
+				if(m_aEventSinkHelpers==null) return;
 				int nCnt=m_aEventSinkHelpers.Count;
 				for(int index=0;index<nCnt;index++) {
 					TDAPIOLELib._DIProgressEvents_SinkHelper tmp_SinkHelper=(TDAPIOLELib._DIProgressEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -101,6 +102,7 @@ namespace TDAPIOLELib {
 		}
 		public void remove_OnDataAvailable(TDAPIOLELib._DIProgressEvents_OnDataAvailableEventHandler h) {
 			lock(this) {
+				if(m_aEventSinkHelpers==null) return;
 				int nCnt=m_aEventSinkHelpers.Count;
 				for(int index=0;index<nCnt;index++) {
 					TDAPIOLELib._DIProgressEvents_SinkHelper tmp_SinkHelper=(TDAPIOLELib._DIProgressEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -130,6 +132,7 @@ namespace TDAPIOLELib {
 		}
 		public void remove_OnProgress(TDAPIOLELib._DIProgressEvents_OnProgressEventHandler h) {
 			lock(this) {
+				if(m_aEventSinkHelpers==null) return;
 				int nCnt=m_aEventSinkHelpers.Count;
 				for(int index=0;index<nCnt;index++) {
 					TDAPIOLELib._DIProgressEvents_SinkHelper tmp_SinkHelper=(TDAPIOLELib._DIProgressEvents_SinkHelper)m_aEventSinkHelpers[index];

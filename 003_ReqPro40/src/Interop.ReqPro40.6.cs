@@ -656,11 +656,11 @@ namespace ReqPro40 {
         }
         
         /// <summary>
-        /// Reserves three more vtable slots ahead of DeleteDocBasedRequirement. Removing it shifts
-        /// every later slot by three.
+        /// Reserves four more vtable slots ahead of DeleteDocBasedRequirement. Removing it shifts
+        /// every later slot by four.
         /// </summary>
         [SpecialName()]
-        void _VtblGap87_3();
+        void _VtblGap87_4();
         
         /// <summary>
         /// Hidden in the type library. It has the same parameter shape and defaults as

@@ -171,9 +171,9 @@ namespace Branonor.ElsaLix.Web
             if (userFullName.StartsWith("demo", StringComparison.Ordinal))
             {
                 // This runs on every request, after UpdateToolbarStatus, so it overrides any
-                // re-enabling. It applies only to the top Delete button; btnDelete2 is not
-                // affected.
+                // re-enabling, for both Delete buttons.
                 btnDelete.Enabled = false;
+                btnDelete2.Enabled = false;
             }
 
             lblMessage.Text = "";

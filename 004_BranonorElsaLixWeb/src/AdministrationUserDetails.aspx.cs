@@ -170,6 +170,8 @@ namespace Branonor.ElsaLix.Web
         /// <param name="e"></param>
         void btnInsert_Click(object sender, System.Web.UI.ImageClickEventArgs e)
         {
+            if (!this.IsValid)
+                return;
             Logger.LogEnteringEvent(CLASS_NAME + "btnInsert_Click");
 
             //Instantiate the business class
@@ -219,6 +221,8 @@ namespace Branonor.ElsaLix.Web
         /// <param name="e"></param>
         void btnUpdate_Click(object sender, System.Web.UI.ImageClickEventArgs e)
         {
+            if (!this.IsValid)
+                return;
             Logger.LogEnteringEvent(CLASS_NAME + "btnUpdate_Click");
 
             //Instantiate the business class

@@ -462,6 +462,8 @@ namespace Branonor.ElsaLix.Web
         private void btnUpdate_Click(object sender, ImageClickEventArgs e)
         {
             const string METHOD_NAME = CLASS_NAME + "btnUpdate_Click";
+            if (!this.IsValid)
+                return;
 
             Logger.LogEnteringEvent(METHOD_NAME);
 
@@ -580,6 +582,8 @@ namespace Branonor.ElsaLix.Web
         private void btnInsert_Click(object sender, ImageClickEventArgs e)
         {
             const string METHOD_NAME = CLASS_NAME + "btnInsert_Click";
+            if (!this.IsValid)
+                return;
 
             Logger.LogEnteringEvent(METHOD_NAME);
 

@@ -492,6 +492,8 @@ namespace Branonor.ElsaLix.Web
         private void btnDetailsUpdate_Click(System.Object sender, System.Web.UI.ImageClickEventArgs e)
 		{
 			const string METHOD_NAME = CLASS_NAME + "btnDetailsUpdate_Click";
+			if (!this.IsValid)
+				return;
 
 			Logger.LogEnteringEvent(METHOD_NAME);
 

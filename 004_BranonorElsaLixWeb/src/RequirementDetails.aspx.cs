@@ -294,6 +294,8 @@ namespace Branonor.ElsaLix.Web
 
         private void btnDetailsUpdate_Click(object sender, ImageClickEventArgs e)
         {
+            if (!this.IsValid)
+                return;
             Logger.LogEnteringEvent("Branonor.ElsaLix.Web.RequirementDetails::btnDetailsUpdate_Click");
 
             // Session ids and the query-string id are read again here because the handler runs on

@@ -359,6 +359,8 @@ namespace Branonor.ElsaLix.Web
         /// <param name="e"></param>
         private void btnDetailsUpdate_Click(object sender, ImageClickEventArgs e)
         {
+            if (!this.IsValid)
+                return;
             Logger.LogEnteringEvent(CLASS_NAME + "btnDetailsUpdate_Click");
 
             //Get the logged in user's id and current project id

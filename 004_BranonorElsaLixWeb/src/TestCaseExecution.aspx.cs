@@ -403,6 +403,8 @@ namespace Branonor.ElsaLix.Web
         private void btnPass_Click(object sender, System.Web.UI.ImageClickEventArgs e)
         {
             const string METHOD_NAME = CLASS_NAME + "btnPass_Click";
+            if (!this.IsValid)
+                return;
             Logger.LogEnteringEvent(METHOD_NAME);
 
             //check if user has entered an incident name without an actual result.
@@ -468,6 +470,8 @@ namespace Branonor.ElsaLix.Web
         private void btnFail_Click(object sender, System.Web.UI.ImageClickEventArgs e)
         {
             const string METHOD_NAME = CLASS_NAME + "btnFail_Click";
+            if (!this.IsValid)
+                return;
             Logger.LogEnteringEvent(METHOD_NAME);
 
             //Set the status, hour and actual result

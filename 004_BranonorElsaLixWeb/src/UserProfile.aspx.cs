@@ -109,6 +109,8 @@ namespace Branonor.ElsaLix.Web
 		private void btnUpdate_Click(Object sender, ImageClickEventArgs e)
 		{
 			const string METHOD_NAME = "btnUpdate_Click";
+			if (!this.IsValid)
+				return;
 
 			Logger.LogEnteringEvent(CLASS_NAME + METHOD_NAME);
 

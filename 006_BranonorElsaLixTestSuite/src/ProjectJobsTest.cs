@@ -134,6 +134,10 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual("Requested,1,1", requested["ScopeLevelName"] + "," + requested["1"] + "," + requested["Total"]);
 			DataRow counts = new Requirement().RetrieveIncidentCount(projectId, -1).Tables["RequirementIncidentCount"].Rows[0];
 			Assert.AreEqual("Printing,1,1", counts["Name"] + "," + counts["IncidentOpenCount"] + "," + counts["IncidentTotalCount"]);
+			//A second incident on the same step counts once more, not once per pair
+			incident.Insert(projectId, -1, -1, userId, -1, stepId, "Paper jam again", "", "", releaseId, -1, -1, -1, -1, NullParameterDateTime);
+			counts = new Requirement().RetrieveIncidentCount(projectId, -1).Tables["RequirementIncidentCount"].Rows[0];
+			Assert.AreEqual("2,2", counts["IncidentOpenCount"] + "," + counts["IncidentTotalCount"]);
 			DataRow status = testCase.RetrieveExecutionStatusSummary(projectId, -1).Tables["ExecutionStatusSummary"].Rows[0];
 			Assert.AreEqual("Failed,1", status["ExecutionStatusName"] + "," + status["StatusCount"]);
 			DataRow daily = testRun.RetrieveDailyCount(projectId, 5, releaseId).Tables["TestRunDailyCount"].Rows[0];

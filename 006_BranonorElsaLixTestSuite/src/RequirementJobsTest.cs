@@ -52,6 +52,20 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual("A,B", Column(tree.Requirement, "Name"));
 			Assert.AreEqual("AAA,AAB", Column(tree.Requirement, "IndentLevel"));
 			Assert.AreEqual("N,N", Column(tree.Requirement, "SummaryYn"));
+
+			//Another user, with no navigation rows yet, adds at the end
+			int otherId = NewUser("jobs.analyst.other", projectId, Project.ProjectRoleManager);
+			int d = requirement.Insert(otherId, projectId, -1, -1, 1, otherId, -1, "D", "");
+			Assert.AreEqual("A,B,D", Column(requirement.Retrieve(userId, projectId).Requirement, "Name"));
+
+			//Deleting an expanded summary requirement outdents its children in their order
+			requirement.Indent(userId, projectId, b);
+			requirement.Indent(userId, projectId, d);
+			Assert.AreEqual("AAA,AAAAAA,AAAAAB", Column(requirement.Retrieve(userId, projectId).Requirement, "IndentLevel"));
+			requirement.Delete(userId, projectId, a);
+			tree = requirement.Retrieve(userId, projectId);
+			Assert.AreEqual("B,D", Column(tree.Requirement, "Name"));
+			Assert.AreEqual("AAA,AAB", Column(tree.Requirement, "IndentLevel"));
 		}
 
 		/// <summary>W12: a test case is added to a requirement's coverage and the requirement counts it</summary>

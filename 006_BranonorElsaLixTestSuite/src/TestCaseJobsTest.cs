@@ -35,7 +35,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual("Folder", Column(testCase.Retrieve(userId, projectId, null).TestCase, "Name"));
 			testCase.Expand(userId, projectId, folder);
 
-			testCase.InsertFolder(userId, projectId, -1, userId, -1, "Second", "");
+			int second = testCase.InsertFolder(userId, projectId, -1, userId, -1, "Second", "");
 			int secondDefault = testCase.RetrieveChildren(userId, projectId, "AAB", false).TestCase[0].TestCaseId;
 			testCase.Move(userId, projectId, last, secondDefault);
 			tree = testCase.Retrieve(userId, projectId, null);
@@ -50,6 +50,17 @@ namespace Branonor.ElsaLix.TestSuite
 			release.SaveTestCoverage(projectId, inside, mapped);
 			Assert.AreEqual("Mapped", Column(release.RetrieveMappedByTestCaseId(projectId, inside).Release, "Name"));
 			Assert.AreEqual("Folder,Inside,Second", Column(testCase.RetrieveByReleaseId(userId, projectId, releaseId, null).TestCase, "Name"));
+
+			//Another tester, with no navigation rows yet, adds at the end; collapsing a folder gives it rows for that
+			//folder alone, and a folder added at the top renumbers rows it has and rows it has not
+			int otherId = NewUser("jobs.designer.other", projectId, Project.ProjectRoleTester);
+			testCase.Insert(otherId, projectId, -1, otherId, -1, "End", "", true);
+			testCase.Collapse(otherId, projectId, second);
+			testCase.Expand(otherId, projectId, second);
+			testCase.InsertFolder(otherId, projectId, folder, otherId, -1, "Top", "");
+			tree = testCase.Retrieve(userId, projectId, null);
+			Assert.AreEqual("Top,Default Test Case,Folder,Inside,Default Test Case,Second,Last,Default Test Case,End", Column(tree.TestCase, "Name"));
+			Assert.AreEqual("AAA,AAAAAA,AAB,AABAAA,AABAAB,AAC,AACAAA,AACAAB,AACAAC", Column(tree.TestCase, "IndentLevel"));
 		}
 
 		/// <summary>W14: steps are added at the end and at a place, linked to another test case, moved and deleted,

@@ -108,6 +108,12 @@ namespace Branonor.ElsaLix.TestSuite
 			StringAssert.Contains("RCPT TO: <" + new User().RetrieveById(1).User[0].EmailAddress + ">", mail);
 			StringAssert.Contains("Request for New ElsaLix Account", mail);
 			StringAssert.Contains("First Name: Webjob", mail);
+
+			//With a required field left empty, nothing is sent
+			html = Submit(Open("NeedAccount.aspx"), "txtFirstName", "", "txtLastName", "Asker", "txtEmailAddress", "asker@example.com",
+				"btnSubmit.x", "1", "btnSubmit.y", "1");
+			StringAssert.DoesNotContain("An email requesting new account access", html);
+			StringAssert.DoesNotContain("Error sending the email", html);
 		}
 
 		/// <summary>W3: an unknown user is refused; a known one gets a new password by mail, and it logs in</summary>

@@ -143,6 +143,18 @@ namespace Branonor.ElsaLix.TestSuite
 			DataRow daily = testRun.RetrieveDailyCount(projectId, 5, releaseId).Tables["TestRunDailyCount"].Rows[0];
 			Assert.AreEqual(DateTime.Today + ",1", daily["ExecutionDate"] + "," + daily["ExecutionCount"]);
 			Assert.AreEqual(1, testRun.CountByRelease(releaseId));
+
+			//With the release chosen, a test case run twice in it counts once, by its latest run
+			Release release = new Release();
+			ReleaseData mapped = release.RetrieveMappedByTestCaseId(projectId, testCaseId);
+			release.AddCoverage(releaseId, release.RetrieveAvailableByTestCaseId(projectId, testCaseId), mapped);
+			release.SaveTestCoverage(projectId, testCaseId, mapped);
+			run = testRun.CreateFromTestCase(userId, projectId, releaseId, new ArrayList { testCaseId });
+			run.TestRunStep[0].ExecutionStatusId = ExecutionStatus.Passed;
+			testRun.UpdateExecutionStatus(run, 0, DateTime.Now.AddMinutes(1));
+			testRun.Save(run, projectId);
+			DataTable summary = testCase.RetrieveExecutionStatusSummary(projectId, releaseId).Tables["ExecutionStatusSummary"];
+			Assert.AreEqual("0,1", summary.Select("ExecutionStatusId = 1")[0]["StatusCount"] + "," + summary.Select("ExecutionStatusId = 2")[0]["StatusCount"]);
 		}
 	}
 }

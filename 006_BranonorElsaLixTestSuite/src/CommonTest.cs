@@ -6,7 +6,7 @@ using NUnit.Framework;
 namespace Branonor.ElsaLix.TestSuite
 {
 	/// <summary>
-	/// Tests the licence check (W4) and the error log that every part writes through the Common library
+	/// Tests the licence check and the error log that every part writes through the Common library
 	/// </summary>
 	[TestFixture]
 	public class CommonTest

@@ -10,7 +10,7 @@ using NUnit.Framework;
 namespace Branonor.ElsaLix.TestSuite
 {
 	/// <summary>
-	/// Jobs W7 (incident list), W8 (incident details and its panels) and W17 (incident charts), through the business
+	/// The incident list, the incident details and their panels, and the incident charts, through the business
 	/// calls their pages make
 	/// </summary>
 	[TestFixture]
@@ -23,7 +23,7 @@ namespace Branonor.ElsaLix.TestSuite
 			return incident.Insert(projectId, priorityId, -1, 1, -1, -1, name, "Description of " + name, "", -1, -1, -1, -1, statusId, closedDate);
 		}
 
-		/// <summary>W7 and W8 navigation: the list applies the stored filters, sorts, counts, steps through them, hides a
+		/// <summary>Incident list and details navigation: the list applies the stored filters, sorts, counts, steps through them, hides a
 		/// column and deletes</summary>
 		[Test]
 		public void _01_ListFiltersSortsNavigatesHidesColumnsAndDeletes()
@@ -79,7 +79,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual(0, incident.Retrieve(projectId, "IncidentId", false, 7, 2, null).Incident.Count);
 		}
 
-		/// <summary>W8: a new incident starts in the default status; the workflow offers the role its next statuses, sets
+		/// <summary>A new incident starts in the default status; the workflow offers the role its next statuses, sets
 		/// the fields' states, and the change is kept in the history</summary>
 		[Test]
 		public void _03_IncidentMovesThroughTheWorkflowWithHistory()
@@ -115,7 +115,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual("Assigned", statusChange[0]["NewValue"]);
 		}
 
-		/// <summary>W8 attachments panel: a file is uploaded to an incident, listed, opened and deleted</summary>
+		/// <summary>Attachments panel: a file is uploaded to an incident, listed, opened and deleted</summary>
 		[Test]
 		public void _04_AttachmentIsUploadedListedOpenedAndDeleted()
 		{
@@ -139,7 +139,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual(0, attachment.RetrieveByArtifactId(incidentId, ArtifactType.Incident).Attachment.Count);
 		}
 
-		/// <summary>W8 custom properties panel: the project's text and list properties are saved on an incident and a
+		/// <summary>Custom properties panel: the project's text and list properties are saved on an incident and a
 		/// change is kept in its history</summary>
 		[Test]
 		public void _05_CustomPropertiesAreSavedWithHistory()
@@ -175,7 +175,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual(1, history.ArtifactHistory.Select("FieldCaption = 'Environment' AND OldValue = 'Staging' AND NewValue = 'Production'").Length);
 		}
 
-		/// <summary>W17: the charts count discovered, closed, open and total incidents per day, week, priority and age</summary>
+		/// <summary>The charts count discovered, closed, open and total incidents per day, week, priority and age</summary>
 		[Test]
 		public void _06_ChartsCountTheIncidents()
 		{
@@ -205,7 +205,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual(1, aging.Rows[0][low.ToString()]);
 		}
 
-		/// <summary>W20 workflows: an execute role on a transition offers its status to that role alone (a notify role does
+		/// <summary>Workflows: an execute role on a transition offers its status to that role alone (a notify role does
 		/// not), and a field made inactive or required for a status is reported so</summary>
 		[Test]
 		public void _07_WorkflowRolesAndFieldStatesDecideWhatIsOffered()

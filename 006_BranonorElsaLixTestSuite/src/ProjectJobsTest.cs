@@ -8,13 +8,13 @@ using NUnit.Framework;
 namespace Branonor.ElsaLix.TestSuite
 {
 	/// <summary>
-	/// Jobs W5 (My Page), W6 (project home), W19 (own profile) and W20 (user administration), through the business calls
+	/// My Page, the project home, the user's own profile and user administration, through the business calls
 	/// their pages make
 	/// </summary>
 	[TestFixture]
 	public class ProjectJobsTest : JobsTestBase
 	{
-		/// <summary>W5: My Page lists my projects, my open incidents and my test cases; choosing a project reads my role</summary>
+		/// <summary>My Page lists my projects, my open incidents and my test cases; choosing a project reads my role</summary>
 		[Test]
 		public void _01_MyPageListsMyProjectsIncidentsAndTestCases()
 		{
@@ -48,7 +48,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual(Project.ProjectRoleTester, new Project().RetrieveUserMembershipById(projectId, userId).ProjectUser[0].ProjectRoleId);
 		}
 
-		/// <summary>W20: the administrator creates a user, finds it in the list, edits it; a user name in use is refused</summary>
+		/// <summary>The administrator creates a user, finds it in the list, edits it; a user name in use is refused</summary>
 		[Test]
 		public void _03_AdministratorCreatesAndEditsUsers()
 		{
@@ -74,7 +74,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.IsFalse(user.Authenticate("jobs.admin.other", "secret"));
 		}
 
-		/// <summary>W19: a user edits the profile and changes the password, giving the current one</summary>
+		/// <summary>A user edits the profile and changes the password, giving the current one</summary>
 		[Test]
 		public void _04_UserChangesOwnProfileAndPassword()
 		{
@@ -95,7 +95,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.IsTrue(user.Authenticate("jobs.profile", "newer"));
 		}
 
-		/// <summary>W6: the project home shows its owners, open issues, incidents by status and priority (all
+		/// <summary>The project home shows its owners, open issues, incidents by status and priority (all
 		/// releases or one), requirements by scope and importance, incidents per requirement, test status and runs</summary>
 		[Test]
 		public void _05_ProjectHomeSummarisesTheProject()

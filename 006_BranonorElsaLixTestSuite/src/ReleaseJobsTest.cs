@@ -6,12 +6,12 @@ using NUnit.Framework;
 namespace Branonor.ElsaLix.TestSuite
 {
 	/// <summary>
-	/// Jobs W9 (releases) and W10 (release details), through the business calls their pages make
+	/// The releases list and the release details, through the business calls their pages make
 	/// </summary>
 	[TestFixture]
 	public class ReleaseJobsTest : JobsTestBase
 	{
-		/// <summary>W9: releases are added at the end or at a checked row, moved, edited, filtered and deleted</summary>
+		/// <summary>Releases are added at the end or at a checked row, moved, edited, filtered and deleted</summary>
 		[Test]
 		public void _01_ReleasesAreAddedMovedEditedFilteredAndDeleted()
 		{
@@ -47,7 +47,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.IsTrue(incident.RetrieveById(incidentId).Incident[0].IsDetectedReleaseIdNull());
 		}
 
-		/// <summary>W10: the release's incidents (detected, resolved or verified in it, as its filter chooses) by type;
+		/// <summary>The release's incidents (detected, resolved or verified in it, as its filter chooses) by type;
 		/// its test cases are mapped to it, folders not</summary>
 		[Test]
 		public void _02_ReleaseDetailsListItsIncidentsAndMapNoFolder()

@@ -7,13 +7,13 @@ using NUnit.Framework;
 namespace Branonor.ElsaLix.TestSuite
 {
 	/// <summary>
-	/// Job W18 (reports), through the business calls the report configuration and viewer pages make; the viewer renders
+	/// Reports, through the business calls the report configuration and viewer pages make; the viewer renders
 	/// (as HTML, Word or Excel) the rows left by the row filter it builds from the chosen filters
 	/// </summary>
 	[TestFixture]
 	public class ReportJobsTest : JobsTestBase
 	{
-		/// <summary>W18: the incident status report lists the project's incidents of the chosen priority created since
+		/// <summary>The incident status report lists the project's incidents of the chosen priority created since
 		/// the chosen date; the requirements coverage report lists the requirements of the chosen importance</summary>
 		[Test]
 		public void _01_ReportsListTheChosenArtifacts()

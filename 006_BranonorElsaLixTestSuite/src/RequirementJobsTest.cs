@@ -5,7 +5,7 @@ using NUnit.Framework;
 namespace Branonor.ElsaLix.TestSuite
 {
 	/// <summary>
-	/// Jobs W11 (requirements tree) and W12 (requirement details and coverage), through the business calls their
+	/// The requirements tree and the requirement details and coverage, through the business calls their
 	/// pages make, and the indent-level arithmetic the tree rests on
 	/// </summary>
 	[TestFixture]
@@ -21,7 +21,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual("AAEAAAAAC", HierarchicalList.ReplaceIndentLevelBase("AABAAC", "AAB", "AAEAAA"));
 		}
 
-		/// <summary>W11: requirements are added at the end and before a checked one, indented under the one above,
+		/// <summary>Requirements are added at the end and before a checked one, indented under the one above,
 		/// moved with their children, outdented and deleted, the tree renumbering as it goes</summary>
 		[Test]
 		public void _02_TreeIsBuiltIndentedMovedAndDeleted()
@@ -68,7 +68,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual("AAA,AAB", Column(tree.Requirement, "IndentLevel"));
 		}
 
-		/// <summary>W12: a test case is added to a requirement's coverage and the requirement counts it</summary>
+		/// <summary>A test case is added to a requirement's coverage and the requirement counts it</summary>
 		[Test]
 		public void _03_CoverageIsAddedAndCounted()
 		{

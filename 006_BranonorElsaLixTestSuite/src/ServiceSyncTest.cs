@@ -11,7 +11,7 @@ using NUnit.Framework;
 namespace Branonor.ElsaLix.TestSuite
 {
 	/// <summary>
-	/// Jobs V1 (new incidents go to Jira as issues) and V2 (changes made in Jira come back), one DataSync cycle each,
+	/// New incidents going to Jira as issues, and changes made in Jira coming back, one DataSync cycle each,
 	/// against the running web services and the Jira stand-in (StaticMappings.xml: ElsaLix project 1 -> Jira TST).
 	/// The service's state is kept in a folder of the fixture's own, seeded so that the cycle sees only the
 	/// fixture's incident; the incident is deleted at the end (the stand-in's issues are left in its file)
@@ -65,7 +65,7 @@ namespace Branonor.ElsaLix.TestSuite
 			}
 		}
 
-		/// <summary>V1: after one cycle the new incident is an issue of TST, and the service has mapped it</summary>
+		/// <summary>After one cycle the new incident is an issue of TST, and the service has mapped it</summary>
 		[Test]
 		public void _01_NewIncidentGoesToJira()
 		{
@@ -88,11 +88,11 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual("6", issue["type"].InnerText);
 		}
 
-		/// <summary>V2: a Jira user changes the summary and priority and comments; the next cycle copies it back</summary>
+		/// <summary>A Jira user changes the summary and priority and comments; the next cycle copies it back</summary>
 		[Test]
 		public void _02_ChangesInJiraComeBack()
 		{
-			Assert.IsNotNull(issueKey, "V1 must have created the issue");
+			Assert.IsNotNull(issueKey, "The first cycle must have created the issue");
 			XmlDocument jira = LoadJira();
 			XmlElement issue = FindIssue(jira);
 			issue["summary"].InnerText = "Changed in Jira";

@@ -7,7 +7,7 @@ using NUnit.Framework;
 namespace Branonor.ElsaLix.TestSuite
 {
 	/// <summary>
-	/// Jobs W13 (test case tree), W14 (test case details and steps), W15 (test execution) and W16 (test run details),
+	/// The test case tree, the test case details and steps, test execution and the test run details,
 	/// through the business calls their pages make
 	/// </summary>
 	[TestFixture]
@@ -15,7 +15,7 @@ namespace Branonor.ElsaLix.TestSuite
 	{
 		private TestCase testCase = new TestCase();
 
-		/// <summary>W13: folders come with a default test case; test cases are added, collapsed, moved between folders,
+		/// <summary>Folders come with a default test case; test cases are added, collapsed, moved between folders,
 		/// mapped to a release and listed by it</summary>
 		[Test]
 		public void _01_TreeOfFoldersAndTestCases()
@@ -63,7 +63,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual("AAA,AAAAAA,AAB,AABAAA,AABAAB,AAC,AACAAA,AACAAB,AACAAC", Column(tree.TestCase, "IndentLevel"));
 		}
 
-		/// <summary>W14: steps are added at the end and at a place, linked to another test case, moved and deleted,
+		/// <summary>Steps are added at the end and at a place, linked to another test case, moved and deleted,
 		/// keeping their positions in order; an edit of the test case is kept in its history</summary>
 		[Test]
 		public void _02_StepsAreAddedLinkedMovedAndDeleted()
@@ -98,7 +98,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual(1, new History().RetrieveByArtifactId(testCaseId, ArtifactType.TestCase).ArtifactHistory.Select("FieldName = 'Name' AND OldValue = 'Login' AND NewValue = 'Log in'").Length);
 		}
 
-		/// <summary>W15 and W16: a test run made from a test case is executed step by step, an incident is logged on the
+		/// <summary>A test run made from a test case is executed step by step, an incident is logged on the
 		/// failed step, and saving it rolls the failure up to the test case, its folder and the covered requirement</summary>
 		[Test]
 		public void _03_TestRunIsSavedAndRolledUp()

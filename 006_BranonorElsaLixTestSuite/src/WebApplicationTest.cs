@@ -18,8 +18,8 @@ using NUnit.Framework;
 namespace Branonor.ElsaLix.TestSuite
 {
 	/// <summary>
-	/// Jobs W1-W4, W21 and the pages of W5-W20 through the started web application, as a browser uses it;
-	/// mail is caught by an SMTP sink
+	/// Logging in, account requests, password resets, the licence check, help and every page through the started web
+	/// application, as a browser uses it; mail is caught by an SMTP sink
 	/// </summary>
 	[TestFixture]
 	public class WebApplicationTest : JobsTestBase
@@ -46,7 +46,7 @@ namespace Branonor.ElsaLix.TestSuite
 			cookies = new CookieContainer();
 		}
 
-		/// <summary>W1: a wrong password is refused; the right one logs in; the navigation bar logs out</summary>
+		/// <summary>A wrong password is refused; the right one logs in; the navigation bar logs out</summary>
 		[Test]
 		public void _01_LoginRefusesWrongPasswordAndLogsOut()
 		{
@@ -68,7 +68,7 @@ namespace Branonor.ElsaLix.TestSuite
 			AssertAt("Login.aspx");
 		}
 
-		/// <summary>W1: the demo login makes a demo account in project 1 and logs it in</summary>
+		/// <summary>The demo login makes a demo account in project 1 and logs it in</summary>
 		[Test]
 		public void _02_DemoLoginCreatesAccountInProjectOne()
 		{
@@ -97,7 +97,7 @@ namespace Branonor.ElsaLix.TestSuite
 			}
 		}
 
-		/// <summary>W2: asking for an account mails the administrator</summary>
+		/// <summary>Asking for an account mails the administrator</summary>
 		[Test]
 		public void _03_NeedAccountMailsTheAdministrator()
 		{
@@ -116,7 +116,7 @@ namespace Branonor.ElsaLix.TestSuite
 			StringAssert.DoesNotContain("Error sending the email", html);
 		}
 
-		/// <summary>W3: an unknown user is refused; a known one gets a new password by mail, and it logs in</summary>
+		/// <summary>An unknown user is refused; a known one gets a new password by mail, and it logs in</summary>
 		[Test]
 		public void _04_EmailPasswordResetsAndMailsIt()
 		{
@@ -133,7 +133,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.IsTrue(LoggedIn);
 		}
 
-		/// <summary>W4: pages behind the licence check show why they cannot open; a second session asks to take over</summary>
+		/// <summary>Pages behind the licence check show why they cannot open; a second session asks to take over</summary>
 		[Test]
 		public void _05_LicenceCheckAndSingleSession()
 		{
@@ -155,7 +155,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.IsFalse(LoggedIn);
 		}
 
-		/// <summary>W4: an error in a page reaches the error page; request validation errors re-run the page</summary>
+		/// <summary>An error in a page reaches the error page; request validation errors re-run the page</summary>
 		[Test]
 		public void _06_ErrorsAreHandledByPageLayout()
 		{
@@ -172,7 +172,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual(HttpStatusCode.OK, status);
 		}
 
-		/// <summary>W21: the help frameset, its contents, a section and a picture</summary>
+		/// <summary>The help frameset, its contents, a section and a picture</summary>
 		[Test]
 		public void _07_HelpShowsContentsSectionsAndPictures()
 		{
@@ -186,7 +186,7 @@ namespace Branonor.ElsaLix.TestSuite
 			StringAssert.StartsWith("\u0089PNG\r\n", html);
 		}
 
-		/// <summary>W5-W20: every page compiles and binds; all but Administration.aspx stop at the licence check</summary>
+		/// <summary>Every page compiles and binds; all but Administration.aspx stop at the licence check</summary>
 		[Test]
 		public void _08_EveryPageOpens()
 		{
@@ -207,7 +207,7 @@ namespace Branonor.ElsaLix.TestSuite
 			StringAssert.Contains("System Administrator", html);
 		}
 
-		/// <summary>W20: a project added on the projects panel is found by the name filter and edited there</summary>
+		/// <summary>A project added on the projects panel is found by the name filter and edited there</summary>
 		[Test]
 		public void _09_AdministrationAddsFiltersAndEditsProjects()
 		{
@@ -232,7 +232,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual("N", project.ActiveYn);
 		}
 
-		/// <summary>W20: the users panel filters the users; a non-administrator sees none of it</summary>
+		/// <summary>The users panel filters the users; a non-administrator sees none of it</summary>
 		[Test]
 		public void _10_AdministrationFiltersUsers()
 		{
@@ -248,7 +248,7 @@ namespace Branonor.ElsaLix.TestSuite
 			StringAssert.DoesNotContain("grdProjectList", lastHtml);
 		}
 
-		/// <summary>W20: on the project in session, a member is added, given another role and removed</summary>
+		/// <summary>On the project in session, a member is added, given another role and removed</summary>
 		[Test]
 		public void _11_AdministrationManagesProjectMembership()
 		{
@@ -270,7 +270,7 @@ namespace Branonor.ElsaLix.TestSuite
 			StringAssert.DoesNotContain("<td>web.jobs.member</td>", html);
 		}
 
-		/// <summary>W20: the active users panel names the logged-in user; the licence panel reports the licence Invalid</summary>
+		/// <summary>The active users panel names the logged-in user; the licence panel reports the licence Invalid</summary>
 		[Test]
 		public void _12_AdministrationShowsActiveUsersAndLicence()
 		{
@@ -280,7 +280,7 @@ namespace Branonor.ElsaLix.TestSuite
 			StringAssert.Contains("<td>License Type:</td><td><span id=\"lblLicenseType\">Invalid</span>", html);
 		}
 
-		/// <summary>W20: an incident type is added on its panel and renamed in the grid</summary>
+		/// <summary>An incident type is added on its panel and renamed in the grid</summary>
 		[Test]
 		public void _13_AdministrationAddsAndRenamesIncidentTypes()
 		{
@@ -296,7 +296,7 @@ namespace Branonor.ElsaLix.TestSuite
 			StringAssert.Contains("value=\"Flaw\"", html);
 		}
 
-		/// <summary>W20: a status, a priority with its colour (a wrong colour refused) and a severity are added on their panels</summary>
+		/// <summary>A status, a priority with its colour (a wrong colour refused) and a severity are added on their panels</summary>
 		[Test]
 		public void _14_AdministrationAddsStatusesPrioritiesAndSeverities()
 		{
@@ -317,7 +317,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual(1, incident.RetrieveIncidentSeverities(projectId, true).IncidentSeverity.Select("Name = 'Cosmetic' AND Color = 'cccccc'").Length);
 		}
 
-		/// <summary>W20: an incident list property is given a name, and its list a value, on their panels</summary>
+		/// <summary>An incident list property is given a name, and its list a value, on their panels</summary>
 		[Test]
 		public void _15_AdministrationNamesCustomPropertiesAndListValues()
 		{
@@ -337,7 +337,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual("Linux", Column(values.CustomPropertyValue, "Name"));
 		}
 
-		/// <summary>W20: a workflow is copied; a transition is added and given an execute role; a field is made required for a status</summary>
+		/// <summary>A workflow is copied; a transition is added and given an execute role; a field is made required for a status</summary>
 		[Test]
 		public void _16_AdministrationEditsWorkflows()
 		{

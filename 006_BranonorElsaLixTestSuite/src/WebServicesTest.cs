@@ -12,7 +12,7 @@ using Exp = Branonor.ElsaLix.ElsaLixService.SpiraExport;
 namespace Branonor.ElsaLix.TestSuite
 {
 	/// <summary>
-	/// Jobs S1 (import) and S2 (export) through the service's proxies, in a project and with users of the fixture's own;
+	/// Import and export through the service's proxies, in a project and with users of the fixture's own;
 	/// only what ImporterTest and ExporterTest do not already take
 	/// </summary>
 	[TestFixture]
@@ -62,7 +62,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual(message, Assert.Throws<SoapException>(call).Message);
 		}
 
-		/// <summary>S1: a short import (a known user again, requirement, folder, cases, step and link, coverage, run, incident
+		/// <summary>A short import (a known user again, requirement, folder, cases, step and link, coverage, run, incident
 		/// on the failed run step, custom property), read back through Export and the business layer</summary>
 		[Test]
 		public void _01_ImportReadsBackThroughExport()
@@ -106,7 +106,7 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual(linkedId, new TestCase().RetrieveByIdWithSteps(0, testCaseId).TestStep[1].LinkedTestCaseId);
 		}
 
-		/// <summary>S2 as the synchronisation service does it: server time before logging in, the project list, the incidents
+		/// <summary>Export as the synchronisation service does it: server time before logging in, the project list, the incidents
 		/// new since then, and a status change sent back through Import, which needs the original status the DataSet carries</summary>
 		[Test]
 		public void _02_ExportAsTheServiceUsesIt()

@@ -2,7 +2,7 @@
 <%@ Register TagPrefix="cc" Namespace="Branonor.ElsaLix.Web.ServerControls" Assembly="Branonor.ElsaLix.Web" %>
 <%@ Register TagPrefix="uc" TagName="GlobalNavigation" Src="UserControls/GlobalNavigation.ascx" %>
 <%@ Register TagPrefix="uc" TagName="GlobalFooter" Src="UserControls/GlobalFooter.ascx" %>
-<%-- Project home dashboard; code-behind Default.2.aspx.cs (class ProjectHome). --%>
+<%-- Project home dashboard; code-behind ProjectHome.aspx.cs (class ProjectHome). --%>
 <html>
 <head>
 	<title>ElsaLix | Project Home</title>

@@ -154,7 +154,7 @@ namespace Branonor.ElsaLix.TestSuite
 			testRun.UpdateExecutionStatus(run, 0, DateTime.Now.AddMinutes(1));
 			testRun.Save(run, projectId);
 			DataTable summary = testCase.RetrieveExecutionStatusSummary(projectId, releaseId).Tables["ExecutionStatusSummary"];
-			Assert.AreEqual("0,1", summary.Select("ExecutionStatusId = 1")[0]["StatusCount"] + "," + summary.Select("ExecutionStatusId = 2")[0]["StatusCount"]);
+			Assert.AreEqual("0,1", summary.Select("ExecutionStatusId = " + ExecutionStatus.Failed)[0]["StatusCount"] + "," + summary.Select("ExecutionStatusId = " + ExecutionStatus.Passed)[0]["StatusCount"]);
 		}
 	}
 }

@@ -83,7 +83,7 @@ namespace Branonor.ElsaLix.TestSuite
 			import.AddTestStepLink(testCaseId, 2, linkedId);
 			import.AddRequirementTestCoverage(requirementId, testCaseId);
 			Imp.TestRunData run = import.CreateTestRun(testCaseId);
-			run.TestRunStep[0].ExecutionStatusId = 1;
+			run.TestRunStep[0].ExecutionStatusId = ExecutionStatus.Failed;
 			run.TestRunStep[0].ActualResult = "It broke";
 			run = import.SaveTestRun(run, DateTime.Now);
 			int runStepId = run.TestRunStep[0].TestRunStepId;

@@ -179,18 +179,12 @@ namespace Branonor.ElsaLix.Web
             incidentsDataSet = incident.RetrieveOpenByOwnerId(userId);
             // The project is found by looking up incidentId in a freshly fetched open-incident
             // list; if the incident is no longer open, the list page is shown again.
-            int projectId = -1;
-            for (int i = 0; i < incidentsDataSet.Incident.Count; i++)
-            {
-                if (incidentsDataSet.Incident[i].IncidentId == incidentId)
-                {
-                    projectId = incidentsDataSet.Incident[i].ProjectId;
-                }
-            }
-            if (projectId == -1)
+            IncidentData.IncidentRow incidentRow = incidentsDataSet.Incident.FindByIncidentId(incidentId);
+            if (incidentRow == null)
             {
                 Response.Redirect("ProjectList.aspx", true);
             }
+            int projectId = incidentRow.ProjectId;
 
             //Now get the project details
             Project project = new Project();

@@ -197,15 +197,7 @@ namespace Branonor.ElsaLix.Web
 				{
 					int testRunStepId = (Int32)settingsCollection[ViewStateKey_TestRunStepId];
 					//Only display the bookmarked step if it belongs to this test run
-					bool stepInTestRun = false;
-					for (int i = 0; i < testRunDataSet.TestRunStep.Count; i++)
-					{
-						if (testRunDataSet.TestRunStep[i].TestRunStepId == testRunStepId)
-						{
-							stepInTestRun = true;
-						}
-					}
-					if (stepInTestRun)
+					if (testRunDataSet.TestRunStep.FindByTestRunStepId(testRunStepId) != null)
 					{
 						DisplayIncidentsList(testRunStepId);
 					}

@@ -193,9 +193,9 @@ namespace Branonor.ElsaLix.TestSuite
             // Each test logs in and connects again because earlier tests end with a disconnect.
             spiraImport.ConnectToProject(newProjectId);
 
-            //Import two users of type regular user and project admin respectively
+            //Import two regular users (a project manager may not add a system administrator)
             userId1 = spiraImport.AddUser("Adam", "", "Ant", "aant", "aant@antmusic.example", "aant", false, true, 3);
-            userId2 = spiraImport.AddUser("Martha", "T", "Muffin", "mmuffin", "mmuffin@echobeach.example", "echobeach", true, true, 4);
+            userId2 = spiraImport.AddUser("Martha", "T", "Muffin", "mmuffin", "mmuffin@echobeach.example", "echobeach", false, true, 4);
 
             //Select the new users and check if OK
             User userAdapter = new User();

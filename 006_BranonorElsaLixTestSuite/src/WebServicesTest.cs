@@ -74,6 +74,9 @@ namespace Branonor.ElsaLix.TestSuite
 			//A user name in use gives that user's id, and the user keeps the membership it has
 			Assert.AreEqual(testerId, import.AddUser("Other", "", "Name", "ws.tester", "other@example.com", "other", false, true, Project.ProjectRoleManager));
 			Assert.AreEqual(Project.ProjectRoleTester, new Project().RetrieveUserMembershipById(projectId, testerId).ProjectUser[0].ProjectRoleId);
+			//A project manager may not add a system administrator
+			Refused("Not Authorized to Add an Administrator", () => import.AddUser("Admin", "", "Name", "ws.admin", "admin@example.com", "admin", true, true, Project.ProjectRoleManager));
+			Assert.AreEqual(0, new User().RetrieveByUserName("ws.admin").User.Count);
 
 			int requirementId = import.AddRequirement(-1, 1, 1, "WS Requirement", "", 0, -1);
 			int folderId = import.AddTestFolder("WS Folder", "", -1, -1, -1);

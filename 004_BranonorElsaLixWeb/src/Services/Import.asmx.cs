@@ -187,6 +187,14 @@ namespace Branonor.ElsaLix.Web.Services
             User userBusinessObject = new User();
             Int32 userId = -1;
 
+            //Only a system administrator may add another one
+            if (isAdmin && userBusinessObject.RetrieveById((Int32)Session[Session_Authenticated]).User[0].AdminYn != "Y")
+            {
+                Logger.LogExitingEvent(CLASS_NAME + "AddUser");
+                Logger.Flush();
+                throw new SoapException ("Not Authorized to Add an Administrator", SoapException.ClientFaultCode, Context.Request.Url.AbsoluteUri);
+            }
+
             try
             {
                 userId = userBusinessObject.Insert(firstName, middleInitial, lastName, userName, emailAddress, password, isAdmin, isActive);

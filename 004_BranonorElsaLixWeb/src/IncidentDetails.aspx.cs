@@ -260,6 +260,13 @@ namespace Branonor.ElsaLix.Web
                     else
                     {
                         this.IncidentId = Int32.Parse(Request.QueryString[PARAMETER_INCIDENT_ID]);
+
+                        //An incident of another project is not shown in this one
+                        if (incident.RetrieveById(this.IncidentId).Incident[0].ProjectId != projectId)
+                        {
+                            this.IncidentId = -1;
+                            lblMessage.Text = "No such Incident ID exists in the system";
+                        }
                     }
                 }
 
@@ -432,6 +439,13 @@ namespace Branonor.ElsaLix.Web
                 {
                     //Attempt to parse the text given into an incident Id
                     this.IncidentId = Int32.Parse(this.txtIncidentId.Text);
+
+                    //An incident of another project is not shown in this one
+                    if (incident.RetrieveById(this.IncidentId).Incident[0].ProjectId != projectId)
+                    {
+                        this.IncidentId = -1;
+                        lblMessage.Text = "No such Incident ID exists in the system";
+                    }
                 }
                 catch (FormatException ex)
                 {

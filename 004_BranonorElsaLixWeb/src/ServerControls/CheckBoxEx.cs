@@ -150,6 +150,20 @@ namespace Branonor.ElsaLix.Web.ServerControls
             // the last step of this method.
             base.OnPreRender(e);
 
+            //Check if the control is already disabled from the parent page
+            if (this.Context != null && this.Enabled)
+            {
+                //Now check to see if we have any minimum roles to be verified
+                if (this.Context.Session != null && this.Context.Session["projectRoleId"] != null)
+                {
+                    int projectRoleId = (int)this.Context.Session["projectRoleId"];
+                    bool userIsAdmin = (bool)this.Context.Session["userIsAdmin"];
+
+                    //Check to see if this role is authorized
+                    this.Enabled = this.authorizedControlBase.IsAuthorized(projectRoleId, userIsAdmin);
+                }
+            }
+
             //See if the user has sufficient role membership to see this control
             this.authorizedControlBase.VerifyApplicationModules(this);
         }

@@ -135,12 +135,27 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		}
 
 		/// <summary>
-		/// The base pre-render runs first, and the module rules are applied afterwards.
+		/// Same order as HyperLinkEx: base pre-render, then the role check (only while the list
+		/// is still enabled), then the module rules.
 		/// </summary>
 		protected override void OnPreRender(EventArgs e)
 		{
 			//Call the base method first
 			base.OnPreRender(e);
+
+			//Check if the control is already disabled from the parent page
+			if (this.Context != null && this.Enabled)
+			{
+				//Now check to see if we have any minimum roles to be verified
+				if (this.Context.Session != null && this.Context.Session["projectRoleId"] != null)
+				{
+					int projectRoleId = (int)this.Context.Session["projectRoleId"];
+					bool userIsAdmin = (bool)this.Context.Session["userIsAdmin"];
+
+					//Check to see if this role is authorized
+					this.Enabled = this.authorizedControlBase.IsAuthorized(projectRoleId, userIsAdmin);
+				}
+			}
 
 			//Now check for authorization
 			this.authorizedControlBase.VerifyApplicationModules(this);

@@ -214,6 +214,20 @@ namespace Branonor.ElsaLix.Web.ServerControls
 			//Call the base class
 			base.OnPreRender (e);
 
+			//Check if the control is already disabled from the parent page
+			if (this.Context != null && this.Enabled)
+			{
+				//Now check to see if we have any minimum roles to be verified
+				if (this.Context.Session != null && this.Context.Session["projectRoleId"] != null)
+				{
+					int projectRoleId = (int)this.Context.Session["projectRoleId"];
+					bool userIsAdmin = (bool)this.Context.Session["userIsAdmin"];
+
+					//Check to see if this role is authorized
+					this.Enabled = this.authorizedControlBase.IsAuthorized(projectRoleId, userIsAdmin);
+				}
+			}
+
 			this.authorizedControlBase.VerifyApplicationModules(this);
 		}
 

@@ -131,6 +131,9 @@ namespace Branonor.ElsaLix.Web.ServerControls.Authorization
 					case (int)Project.ProjectRoleObserver:
 						strRole = "Observer";
 						break;
+					case (int)Project.ProjectRoleSystemAdministrator:
+						strRole = "System Administrator";
+						break;
 				}
 				return strRole;
 			}

@@ -759,9 +759,9 @@ namespace Branonor.ElsaLix.Web
 				//This error is usually caused by illegal HTML being entered in an incident text box
 				Server.ClearError();
 				// Clearing the error first stops it being treated as unhandled. The page is then
-				// run again at its raw URL, with the query string included. Server.Transfer ends
-				// the current page by throwing ThreadAbortException.
-				Server.Transfer(base.Request.RawUrl);
+				// run again at its raw URL, with the query string included but not the refused form.
+				// Server.Transfer ends the current page by throwing ThreadAbortException.
+				Server.Transfer(base.Request.RawUrl, false);
 			}
 			else
 			{

@@ -121,6 +121,12 @@ namespace Branonor.ElsaLix.ElsaLixService
 			{
 				XmlNode mapping = mappings.ChildNodes[j];
 
+				//Ignore comments
+				if (mapping.Name.ToLower() == "#comment")
+				{
+					continue;
+				}
+
 				int spiraId = Int32.Parse(mapping.Attributes["spiraid"].Value);
 				string externalId = mapping.Attributes["externalid"].Value;
 
@@ -353,7 +359,8 @@ namespace Branonor.ElsaLix.ElsaLixService
 							}
 
 							string jiraStatus = spiraProjectId.ToString() + "+" + issueFromJira.status;
-							int newIncidentStatusId = (int)incidentStatusReverseMappings[jiraStatus];
+							//A status with no mapping leaves the incident's status as it is
+							int newIncidentStatusId = (incidentStatusReverseMappings[jiraStatus] == null) ? incidentToSpira.Incident[0].IncidentStatusId : (int)incidentStatusReverseMappings[jiraStatus];
 
 							//test open to close
 							if (incidentToSpira.Incident[0].IncidentStatusId != newIncidentStatusId)
@@ -373,7 +380,10 @@ namespace Branonor.ElsaLix.ElsaLixService
 							}
 
 							string jiraTypeId = spiraProjectId.ToString() + "+" + issueFromJira.type;
-							incidentToSpira.Incident[0].IncidentTypeId = (int)incidentTypeReverseMappings[jiraTypeId];
+							if (incidentTypeReverseMappings[jiraTypeId] != null)
+							{
+								incidentToSpira.Incident[0].IncidentTypeId = (int)incidentTypeReverseMappings[jiraTypeId];
+							}
 
 							//Copy the JIRA comments into the resolution
 							RemoteComment[] comments = jiraSoapService.getComments(jiraAuthToken, jiraIssueId);

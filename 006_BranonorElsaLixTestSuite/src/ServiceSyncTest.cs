@@ -111,6 +111,51 @@ namespace Branonor.ElsaLix.TestSuite
 			Assert.AreEqual(1, incident.Incident[0].IncidentStatusId);
 		}
 
+		/// <summary>A Jira status and type with no reverse mapping leave the incident's as they are; the rest comes back</summary>
+		[Test]
+		public void _03_UnmappedStatusAndTypeAreKept()
+		{
+			Assert.IsNotNull(issueKey, "The first cycle must have created the issue");
+			XmlDocument jira = LoadJira();
+			XmlElement issue = FindIssue(jira);
+			issue["summary"].InnerText = "Unmapped in Jira";
+			issue["status"].InnerText = "2";
+			issue["type"].InnerText = "5";
+			issue["updated"].InnerText = XmlConvert.ToString(DateTime.Now, XmlDateTimeSerializationMode.Local);
+			jira.Save(JIRA_FILE);
+
+			RunCycle();
+			IncidentData incident = new Incident().RetrieveById(incidentId);
+			Assert.AreEqual("Unmapped in Jira", incident.Incident[0].Name);
+			Assert.AreEqual(1, incident.Incident[0].IncidentStatusId);
+			Assert.AreEqual(1, incident.Incident[0].IncidentTypeId);
+		}
+
+		/// <summary>A comment inside a group of the mapping file is skipped, as one between the groups is</summary>
+		[Test]
+		public void _04_CommentInsideAMappingGroupIsSkipped()
+		{
+			XmlDocument group = new XmlDocument();
+			group.LoadXml("<usermappings><!-- one user --><mapping spiraid=\"4\" externalid=\"someone\"/></usermappings>");
+			Hashtable mappings = new Hashtable();
+			using (MappingLoader loader = new MappingLoader())
+			{
+				loader.Load(mappings, group.DocumentElement);
+			}
+			Assert.AreEqual("someone", mappings[4]);
+		}
+
+		/// <summary>Reaches the service's loading of one group of the mapping file</summary>
+		private class MappingLoader : DataSync
+		{
+			public MappingLoader() : base(new System.Diagnostics.EventLog("Application", ".", "ElsaLixService")) { }
+
+			public void Load(Hashtable hashtable, XmlNode mappings)
+			{
+				LoadMappings(hashtable, mappings, false);
+			}
+		}
+
 		private static void RunCycle()
 		{
 			using (DataSync sync = new DataSync(new System.Diagnostics.EventLog("Application", ".", "ElsaLixService")))

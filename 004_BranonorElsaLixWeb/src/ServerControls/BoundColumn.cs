@@ -285,11 +285,11 @@ namespace Branonor.ElsaLix.Web.ServerControls
 			//What we're doing is complicated, so we delegate the work to the respective cell on DataBind().
 			//We proceed with this for all NON-header items since we don't need this if this is a header.
 			//Also checking if we have been supplied a field parameter or not.
-			if (FooterField != null && this.FooterField != String.Empty && (itemType == ListItemType.Item || itemType == ListItemType.AlternatingItem || 
+			if (FooterField != null && this.FooterField != String.Empty && (itemType == ListItemType.Item || itemType == ListItemType.AlternatingItem || itemType == ListItemType.SelectedItem || itemType == ListItemType.EditItem || 
 				itemType == ListItemType.Footer))
 			{
-				// The handler is added per cell for item, alternating-item and footer rows. Header
-				// cells never take part in the total.
+				// The handler is added per cell for data rows (selected and edited ones included)
+				// and footer rows. Header cells never take part in the total.
 				cell.DataBinding += new EventHandler(cell_DataBinding);
 			}
 		}
@@ -360,7 +360,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 
 			//Get the underlying dataItem from the respective datagrid to get the propname that we want, and to set
 			//as the text of the cell.
-			if (container.ItemType == ListItemType.AlternatingItem || container.ItemType == ListItemType.Item)
+			if (container.ItemType == ListItemType.AlternatingItem || container.ItemType == ListItemType.Item || container.ItemType == ListItemType.SelectedItem || container.ItemType == ListItemType.EditItem)
 			{
 				//Get the value of the underlying item with that name.
 				int underlyingValue = this.GetUnderlyingValue(container.DataItem);

@@ -286,7 +286,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
             //What we're doing is complicated, so we delegate the work to the respective cell on DataBind().
             //We proceed with this for all NON-header items since we don't need this if this is a header.
             //Also checking if we have been supplied a field parameter or not.
-            if (FooterField != null && FooterField != String.Empty && (itemType == ListItemType.Item || itemType == ListItemType.AlternatingItem ||
+            if (FooterField != null && FooterField != String.Empty && (itemType == ListItemType.Item || itemType == ListItemType.AlternatingItem || itemType == ListItemType.SelectedItem || itemType == ListItemType.EditItem ||
                     itemType == ListItemType.Footer))
             {
                 // Attached to each cell separately. Data rows add to runningTotal, and the footer
@@ -313,7 +313,7 @@ namespace Branonor.ElsaLix.Web.ServerControls
 
             //Get the underlying dataItem from the respective datagrid to get the propname that we want, and to set
             //as the text of the cell.
-            if (container.ItemType == ListItemType.AlternatingItem || container.ItemType == ListItemType.Item)
+            if (container.ItemType == ListItemType.AlternatingItem || container.ItemType == ListItemType.Item || container.ItemType == ListItemType.SelectedItem || container.ItemType == ListItemType.EditItem)
             {
                 //Get the value of the underlying item with that name.
                 int underlyingValue = this.GetUnderlyingValue(container.DataItem);

@@ -702,8 +702,8 @@ namespace Branonor.ElsaLix.Web.ServerControls
 			topRow.VerticalAlign = VerticalAlign.Bottom;
 
 			TableCell maxLabelCell = new TableCell();
-			// A Maximum of 0 switches the axis labels to percent text. Bar heights still divide by
-			// Maximum in that case.
+			// A Maximum of 0 switches the axis labels to percent text, and each value is then
+			// drawn as a percent of the axis.
 			if(Maximum == 0)
 			{
 				maxLabelCell.Text = "100%";
@@ -824,9 +824,8 @@ namespace Branonor.ElsaLix.Web.ServerControls
 		protected virtual void CreateSingleChart(TableCell parent, BarChartItem bci)
 		{
 			// Bar height is the value as a percent of Maximum, e.g. value 30 with Maximum 120
-			// gives 25. When Maximum is 0 the float division yields infinity or NaN instead of
-			// throwing.
-			float percentage = (float)(100 * bci.Value / Maximum);
+			// gives 25. When Maximum is 0 (percent display) the value is the percent itself.
+			float percentage = (Maximum == 0) ? bci.Value : (float)(100 * bci.Value / Maximum);
 			if(BarCount > 0)
 			{
 				// This is integer division, so 3 bars give 33 percent each and 7 bars give 14
